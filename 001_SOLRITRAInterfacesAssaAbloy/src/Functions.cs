@@ -48,7 +48,7 @@ namespace SOLRITRA.Interfaces.AssaAbloy
                 if (IsInvalidDate(Request.ExpireTime))
                     throw new Exception("ExpireTime is required");
             }
-            if (Request.CardFormat == Card.CardFormatType.None)
+            if (Request.CardFormat == CardFormats.NotSet)
                 throw new Exception("CardFormat is required");
             if (Request.Doors == null || !Request.Doors.Any())
                 throw new Exception("Doors with operations are required");
@@ -105,13 +105,13 @@ namespace SOLRITRA.Interfaces.AssaAbloy
                     // of them share that operation's door groups.
                     foreach (var s in d.doors)
                     {
-                        var DoorOperation = new DoorOperation()
+                        var oDoorOperation = new DoorOperation()
                         {
                             DoorId = s,
-                            DoorOperationType = d.operation.ToLower() == "guest" ? DoorOperation.DoorOperationTypes.CreateCard : DoorOperation.DoorOperationTypes.ReadCard,
+                            DoorOperationType = d.operation.ToLower() == "guest" ? DoorOperation.DoorOperationTypes.GuestDoor : DoorOperation.DoorOperationTypes.CommonDoor,
                             DoorGroup = d.doorGroups
                         };
-                        c.Card.DoorOperations.Add(DoorOperation);
+                        c.Card.DoorOperations.Add(oDoorOperation);
 
                     }
 

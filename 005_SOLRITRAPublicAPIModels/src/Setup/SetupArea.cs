@@ -101,6 +101,10 @@ namespace SOLRITRA.PublicAPIModels.Setup
         public decimal width { get; set; }
     }
 
+    public class AreaLite : Common.ItemLite
+    {
+    }
+
     /// <summary>
     /// Builds on AreaLite, so every area shape carries its fields.
     /// </summary>

@@ -6,204 +6,6 @@ namespace Brirolin.UHLL
     public partial class UHLLComm
     {
         //POS
-        #region POSPostRequestMessageArgs
-
-        /// <summary>
-        /// Contains the POSPostRequest Message Structure
-        /// </summary>
-        public class POSPostRequestMessageArgs : EventArgs
-        {
-            /// <summary>
-            /// Property for the Transaction ID of the message
-            /// </summary>
-            public int TransactionID { get; set; }
-
-            /// <summary>
-            /// Property for the Sequence Number of the message
-            /// </summary>
-            public int SequenceNumber { get; set; }
-
-            /// <summary>
-            /// Property for the HeaderDMM of the message
-            /// </summary>
-            public string HeaderDMM { get; set; }
-
-            /// <summary>
-            /// Property for the PostingTransactionID of the message
-            /// </summary>
-            public string PostingTransactionID { get; set; }
-
-            /// <summary>
-            /// Property for the PrepaymentAmount of the message
-            /// </summary>
-            public double PrepaymentAmount { get; set; }
-
-            /// <summary>
-            /// Property for the AgentID of the message
-            /// </summary>
-            public string AgentID { get; set; }
-
-            /// <summary>
-            /// Property for the AccountNumber of the message
-            /// </summary>
-            public string AccountNumber { get; set; }
-
-            /// <summary>
-            /// Property for the GenericStatus of the message
-            /// </summary>
-            public string GenericStatus { get; set; }
-
-            /// <summary>
-            /// Property for the FolioPostingTransactionCode of the message
-            /// </summary>
-            public string FolioPostingTransactionCode { get; set; }
-
-            /// <summary>
-            /// Property for the RevenueCode of the message
-            /// </summary>
-            public string RevenueCode { get; set; }
-
-            /// <summary>
-            /// Property for the ChargeDescription of the message
-            /// </summary>
-            public string ChargeDescription { get; set; }
-
-            /// <summary>
-            /// Property for the ChargeAmount of the message
-            /// </summary>
-            public double ChargeAmount { get; set; }
-
-            /// <summary>
-            /// Property for the GuestID of the message
-            /// </summary>
-            public string GuestID { get; set; }
-
-            /// <summary>
-            /// Property for the RoomNumber of the message
-            /// </summary>
-            public string RoomNumber { get; set; }
-
-            /// <summary>
-            /// Property for the TerminalNumber of the message
-            /// </summary>
-            public string TerminalNumber { get; set; }
-
-            /// <summary>
-            /// Property for the ExpirationDate of the message
-            /// </summary>
-            public string ExpirationDate { get; set; }
-
-            /// <summary>
-            /// Property for the Time of the message
-            /// </summary>
-            public string Time { get; set; }
-
-            /// <summary>
-            /// Property for the Duration of the message
-            /// </summary>
-            public string Duration { get; set; }
-
-            /// <summary>
-            /// Property for the TableNumber of the message
-            /// </summary>
-            public string TableNumber { get; set; }
-
-            /// <summary>
-            /// Property for the NumberOfCovers of the message
-            /// </summary>
-            public int NumberOfCovers { get; set; }
-
-            /// <summary>
-            /// Property for the MealTimePeriod of the message
-            /// </summary>
-            public string MealTimePeriod { get; set; }
-
-            /// <summary>
-            /// Property for the ServerID of the message
-            /// </summary>
-            public string ServerID { get; set; }
-
-            /// <summary>
-            /// Property for the CheckNumber of the message
-            /// </summary>
-            public string CheckNumber { get; set; }
-
-            /// <summary>
-            /// Property for the ChargeNumber of the message
-            /// </summary>
-            public string ChargeNumber { get; set; }
-
-            /// <summary>
-            /// Property for the TenderKeyNumber of the message
-            /// </summary>
-            public string TenderKeyNumber { get; set; }
-
-            /// <summary>
-            /// Property for the TipAmount of the message
-            /// </summary>
-            public double TipAmount { get; set; }
-
-            /// <summary>
-            /// Property for the SplitIndicator of the message
-            /// </summary>
-            public string SplitIndicator { get; set; }
-
-            /// <summary>
-            /// Property for the FullName of the message
-            /// </summary>
-            public string FullName { get; set; }
-
-            /// <summary>
-            /// Property for the Track2 of the message
-            /// </summary>
-            public string Track2 { get; set; }
-
-            /// <summary>
-            /// Property for the POSIdentifier of the message
-            /// </summary>
-            public string POSIdentifier { get; set; }
-
-            /// <summary>
-            /// Property for the AccountType of the message
-            /// </summary>
-            public string AccountType { get; set; }
-
-            /// <summary>
-            /// Property for the PMSIdentifier of the message
-            /// </summary>
-            public string PMSIdentifier { get; set; }
-
-            /// <summary>
-            /// Property for the NumberOfChildCovers of the message
-            /// </summary>
-            public int NumberOfChildCovers { get; set; }
-
-            /// <summary>
-            /// Property for the GuestSearchData of the message
-            /// </summary>
-            public string GuestSearchData { get; set; }
-
-            /// <summary>
-            /// Property for the GuestSearchDataType of the message
-            /// </summary>
-            public string GuestSearchDataType { get; set; }
-
-            /// <summary>
-            /// Property for the SourcePropertyID of the message
-            /// </summary>
-            public string SourcePropertyID { get; set; }
-
-            /// <summary>
-            /// Property for the DestinationPropertyID of the message
-            /// </summary>
-            public string DestinationPropertyID { get; set; }
-
-            /// <summary>
-            /// Property for the TrainingMethod of the message
-            /// </summary>
-            public string TrainingMethod { get; set; }
-        }
-        #endregion
 
 
         /// <summary>
@@ -414,79 +216,6 @@ namespace Brirolin.UHLL
             }
         }
 
-        #region PostCallChargeMessageArgs
-
-        /// <summary>
-        /// Contains the PostCallCharge Message Structure
-        /// </summary>
-        public class PostCallChargeMessageArgs : EventArgs
-        {
-            /// <summary>
-            /// Property for the Transaction ID of the message
-            /// </summary>
-            public int TransactionID { get; set; }
-
-            /// <summary>
-            /// Property for the Sequence Number of the message
-            /// </summary>
-            public int SequenceNumber { get; set; }
-
-            /// <summary>
-            /// Property for the HeaderDMM of the message
-            /// </summary>
-            public string HeaderDMM { get; set; }
-
-            /// <summary>
-            /// Property for the PhoneNumber of the message
-            /// </summary>
-            public string PhoneNumber { get; set; }
-
-            /// <summary>
-            /// Property for the ChargeAmount of the message
-            /// </summary>
-            public double ChargeAmount { get; set; }
-
-            /// <summary>
-            /// Property for the StationNumber of the message
-            /// </summary>
-            public string StationNumber { get; set; }
-
-            /// <summary>
-            /// Property for the Date of the message
-            /// </summary>
-            public string Date { get; set; }
-
-            /// <summary>
-            /// Property for the Time of the message
-            /// </summary>
-            public string Time { get; set; }
-
-            /// <summary>
-            /// Property for the Duration of the message
-            /// </summary>
-            public string Duration { get; set; }
-
-            /// <summary>
-            /// Property for the CallType of the message
-            /// </summary>
-            public string CallType { get; set; }
-
-            /// <summary>
-            /// Property for the Trunk of the message
-            /// </summary>
-            public string Trunk { get; set; }
-
-            /// <summary>
-            /// Property for the TandemCallIndicator of the message
-            /// </summary>
-            public string TandemCallIndicator { get; set; }
-
-            /// <summary>
-            /// Property for the AccountNumber of the message
-            /// </summary>
-            public string AccountNumber { get; set; }
-        }
-        #endregion
 
         /// <summary>
         /// This is event is raised when the ComLibrary has received the PostCallCharge message from the PMS
@@ -576,36 +305,6 @@ namespace Brirolin.UHLL
         }
 
 
-        #region LodgingLinkStartMessageArgs
-
-        /// <summary>
-        /// Contains the LodgingLinkStart Message Structure
-        /// </summary>
-        public class LodgingLinkStartMessageArgs : EventArgs
-        {
-            /// <summary>
-            /// Property for the Transaction ID of the message
-            /// </summary>
-            public int TransactionID { get; set; }
-
-            /// <summary>
-            /// Property for the Sequence Number of the message
-            /// </summary>
-            public int SequenceNumber { get; set; }
-
-            /// <summary>
-            /// Property for the HeaderDMM of the message
-            /// </summary>
-            public string HeaderDMM { get; set; }
-
-            /// <summary>
-            /// Property for the GenericStatus of the message
-            /// </summary>
-            public string GenericStatus { get; set; }
-
-        }
-
-        #endregion
 
         /// <summary>
         /// This is event is raised when the ComLibrary has received the LodgingLinkStart message from the PMS
@@ -645,37 +344,6 @@ namespace Brirolin.UHLL
             }
         }
 
-        #region LodgingLinkStopMessageArgs
-
-        /// <summary>
-        /// Contains the LodgingLinkStop Message Structure
-        /// </summary>
-        public class LodgingLinkStopMessageArgs : EventArgs
-        {
-            /// <summary>
-            /// Property for the Transaction ID of the message
-            /// </summary>
-            public int TransactionID { get; set; }
-
-            /// <summary>
-            /// Property for the Sequence Number of the message
-            /// </summary>
-            public int SequenceNumber { get; set; }
-
-            /// <summary>
-            /// Property for the HeaderDMM of the message
-            /// </summary>
-            public string HeaderDMM { get; set; }
-
-            /// <summary>
-            /// Property for the GenericStatus of the message
-            /// </summary>
-            public string GenericStatus { get; set; }
-
-
-        }
-
-        #endregion
 
         /// <summary>
         /// This is event is raised when the ComLibrary has received the LodgingLinkStop message from the PMS
@@ -716,85 +384,6 @@ namespace Brirolin.UHLL
         }
 
 
-        #region KeyCreateMessageArgs
-
-        /// <summary>
-        /// Contains the KeyCreate Message Structure
-        /// </summary>
-        public class KeyCreateMessageArgs : EventArgs
-        {
-            /// <summary>
-            /// Property for the Transaction ID of the message
-            /// </summary>
-            public int TransactionID { get; set; }
-
-            /// <summary>
-            /// Property for the Sequence Number of the message
-            /// </summary>
-            public int SequenceNumber { get; set; }
-
-            /// <summary>
-            /// Property for the HeaderDMM of the message
-            /// </summary>
-            public string HeaderDMM { get; set; }
-
-            /// <summary>
-            /// Property for the TextString of the message
-            /// </summary>
-            public string TextString { get; set; }
-
-            /// <summary>
-            /// Property for the GenericStatus of the message
-            /// </summary>
-            public string GenericStatus { get; set; }
-
-            /// <summary>
-            /// Property for the ToStationNumber of the message
-            /// </summary>
-            public string ToStationNumber { get; set; }
-
-            /// <summary>
-            /// Property for the TerminalNumber of the message
-            /// </summary>
-            public string TerminalNumber { get; set; }
-
-            /// <summary>
-            /// Property for the NumberOfKeys of the message
-            /// </summary>
-            public int NumberOfKeys { get; set; }
-
-            /// <summary>
-            /// Property for the GeneralResponseCode of the message
-            /// </summary>
-            public string GeneralResponseCode { get; set; }
-
-            /// <summary>
-            /// Property for the DetailedResponseCode of the message
-            /// </summary>
-            public string DetailedResponseCode { get; set; }
-
-            /// <summary>
-            /// Property for the RFIDIdentifier of the message
-            /// </summary>
-            public string RFIDIdentifier { get; set; }
-
-            /// <summary>
-            /// Property for the CardSerialNumber of the message
-            /// </summary>
-            public string CardSerialNumber { get; set; }
-
-            /// <summary>
-            /// Property for the KeyGuestID of the message
-            /// </summary>
-            public string KeyGuestID { get; set; }
-
-            /// <summary>
-            /// Property for the KeyGuestPIN of the message
-            /// </summary>
-            public string KeyGuestPIN { get; set; }
-
-        }
-        #endregion
 
         /// <summary>
         /// This is event is raised when the ComLibrary has received the KeyCreate message from the PMS
@@ -886,75 +475,6 @@ namespace Brirolin.UHLL
             }
         }
 
-        #region WakeUpRequestMessageArgs
-
-        /// <summary>
-        /// Contains the WakeUpRequest Message Structure
-        /// </summary>
-        public class WakeUpRequestMessageArgs : EventArgs
-        {
-            /// <summary>
-            /// Property for the Transaction ID of the message
-            /// </summary>
-            public int TransactionID { get; set; }
-
-            /// <summary>
-            /// Property for the Sequence Number of the message
-            /// </summary>
-            public int SequenceNumber { get; set; }
-
-            /// <summary>
-            /// Property for the HeaderDMM of the message
-            /// </summary>
-            public string HeaderDMM { get; set; }
-
-            /// <summary>
-            /// Property for the TextString of the message
-            /// </summary>
-            public string TextString { get; set; }
-
-            /// <summary>
-            /// Property for the AccountNumber of the message
-            /// </summary>
-            public string AccountNumber { get; set; }
-
-            /// <summary>
-            /// Property for the GroupNumber of the message
-            /// </summary>
-            public string GroupNumber { get; set; }
-
-            /// <summary>
-            /// Property for the StationNumber of the message
-            /// </summary>
-            public string StationNumber { get; set; }
-
-            /// <summary>
-            /// Property for the Date of the message
-            /// </summary>
-            public string Date { get; set; }
-
-            /// <summary>
-            /// Property for the Time of the message
-            /// </summary>
-            public string Time { get; set; }
-
-            /// <summary>
-            /// Property for the GenericStatus of the message
-            /// </summary>
-            public string GenericStatus { get; set; }
-
-            /// <summary>
-            /// Property for the RoomNumber of the message
-            /// </summary>
-            public string RoomNumber { get; set; }
-
-            /// <summary>
-            /// Property for the GuestPIN of the message
-            /// </summary>
-            public string GuestPIN { get; set; }
-
-        }
-        #endregion
 
         /// <summary>
         /// This is event is raised when the ComLibrary has received the WakeUpRequest message from the PMS
@@ -1030,85 +550,6 @@ namespace Brirolin.UHLL
             }
         }
 
-        #region WakeUpStatusMessageArgs
-
-        /// <summary>
-        /// Contains the WakeUpStatus Message Structure
-        /// </summary>
-        public class WakeUpStatusMessageArgs : EventArgs
-        {
-            /// <summary>
-            /// Property for the Transaction ID of the message
-            /// </summary>
-            public int TransactionID { get; set; }
-
-            /// <summary>
-            /// Property for the Sequence Number of the message
-            /// </summary>
-            public int SequenceNumber { get; set; }
-
-            /// <summary>
-            /// Property for the HeaderDMM of the message
-            /// </summary>
-            public string HeaderDMM { get; set; }
-
-            /// <summary>
-            /// Property for the GenericStatus of the message
-            /// </summary>
-            public string GenericStatus { get; set; }
-
-            /// <summary>
-            /// Property for the StationNumber of the message
-            /// </summary>
-            public string StationNumber { get; set; }
-
-            /// <summary>
-            /// Property for the Date of the message
-            /// </summary>
-            public string Date { get; set; }
-
-            /// <summary>
-            /// Property for the Time of the message
-            /// </summary>
-            public string Time { get; set; }
-
-            /// <summary>
-            /// Property for the Duration of the message
-            /// </summary>
-            public string Duration { get; set; }
-
-            /// <summary>
-            /// Property for the AccountNumber of the message
-            /// </summary>
-            public string AccountNumber { get; set; }
-
-            /// <summary>
-            /// Property for the GroupNumber of the message
-            /// </summary>
-            public string GroupNumber { get; set; }
-
-            /// <summary>
-            /// Property for the RoomNumber of the message
-            /// </summary>
-            public string RoomNumber { get; set; }
-
-            /// <summary>
-            /// Property for the GeneralResponseCode of the message
-            /// </summary>
-            public string GeneralResponseCode { get; set; }
-
-            /// <summary>
-            /// Property for the DetailedResponseCode of the message
-            /// </summary>
-            public string DetailedResponseCode { get; set; }
-
-            /// <summary>
-            /// Property for the GuestPIN of the message
-            /// </summary>
-            public string GuestPIN { get; set; }
-
-        }
-        #endregion
 
         /// <summary>
         /// This is event is raised when the ComLibrary has received the WakeUpStatus message from the PMS
@@ -1192,55 +633,6 @@ namespace Brirolin.UHLL
         }
 
 
-        #region RestrictMovieMessageArgs
-
-        /// <summary>
-        /// Contains the RestrictMovie Message Structure
-        /// </summary>
-        public class RestrictMovieMessageArgs : EventArgs
-        {
-            /// <summary>
-            /// Property for the Transaction ID of the message
-            /// </summary>
-            public int TransactionID { get; set; }
-
-            /// <summary>
-            /// Property for the Sequence Number of the message
-            /// </summary>
-            public int SequenceNumber { get; set; }
-
-            /// <summary>
-            /// Property for the HeaderDMM of the message
-            /// </summary>
-            public string HeaderDMM { get; set; }
-
-            /// <summary>
-            /// Property for the AccountNumber of the message
-            /// </summary>
-            public string AccountNumber { get; set; }
-
-            /// <summary>
-            /// Property for the RoomNumber of the message
-            /// </summary>
-            public string RoomNumber { get; set; }
-
-            /// <summary>
-            /// Property for the MovieAccess of the message
-            /// </summary>
-            public string MovieAccess { get; set; }
-
-            /// <summary>
-            /// Property for the BillingAccess of the message
-            /// </summary>
-            public string BillingAccess { get; set; }
-
-            /// <summary>
-            /// Property for the GameAccess of the message
-            /// </summary>
-            public string GameAccess { get; set; }
-
-        }
-        #endregion
 
         /// <summary>
         /// This is event is raised when the ComLibrary has received the RestrictMovie message from the PMS
@@ -1297,60 +689,6 @@ namespace Brirolin.UHLL
             }
         }
 
-        #region ResyncStartMessageArgs
-
-        /// <summary>
-        /// Contains the ResyncStart Message Structure
-        /// </summary>
-        public class ResyncStartMessageArgs : EventArgs
-        {
-            /// <summary>
-            /// Property for the Transaction ID of the message
-            /// </summary>
-            public int TransactionID { get; set; }
-
-            /// <summary>
-            /// Property for the Sequence Number of the message
-            /// </summary>
-            public int SequenceNumber { get; set; }
-
-            /// <summary>
-            /// Property for the HeaderDMM of the message
-            /// </summary>
-            public string HeaderDMM { get; set; }
-
-            /// <summary>
-            /// Property for the AccountNumber of the message
-            /// </summary>
-            public string AccountNumber { get; set; }
-
-            /// <summary>
-            /// Property for the GenericStatus of the message
-            /// </summary>
-            public string GenericStatus { get; set; }
-
-            /// <summary>
-            /// Property for the StationNumber of the message
-            /// </summary>
-            public string StationNumber { get; set; }
-
-            /// <summary>
-            /// Property for the RoomNumber of the message
-            /// </summary>
-            public string RoomNumber { get; set; }
-
-            /// <summary>
-            /// Property for the DMM of the message
-            /// </summary>
-            public string DMM { get; set; }
-
-            /// <summary>
-            /// Property for the GuestPIN of the message
-            /// </summary>
-            public string GuestPIN { get; set; }
-
-        }
-        #endregion
 
         /// <summary>
         /// This is event is raised when the ComLibrary has received the ResyncStart message from the PMS
@@ -1410,45 +748,6 @@ namespace Brirolin.UHLL
             }
         }
 
-        #region ResyncStartResponseMessageArgs
-
-        /// <summary>
-        /// Contains the ResyncStartResponse Message Structure
-        /// </summary>
-        public class ResyncStartResponseMessageArgs : EventArgs
-        {
-            /// <summary>
-            /// Property for the Transaction ID of the message
-            /// </summary>
-            public int TransactionID { get; set; }
-
-            /// <summary>
-            /// Property for the Sequence Number of the message
-            /// </summary>
-            public int SequenceNumber { get; set; }
-
-            /// <summary>
-            /// Property for the HeaderDMM of the message
-            /// </summary>
-            public string HeaderDMM { get; set; }
-
-            /// <summary>
-            /// Property for the TextString of the message
-            /// </summary>
-            public string TextString { get; set; }
-
-            /// <summary>
-            /// Property for the GenericStatus of the message
-            /// </summary>
-            public string GenericStatus { get; set; }
-
-            /// <summary>
-            /// Property for the DMM of the message
-            /// </summary>
-            public string DMM { get; set; }
-
-        }
-        #endregion
 
         /// <summary>
         /// This is event is raised when the ComLibrary has received the ResyncStartResponse message from the PMS
@@ -1506,207 +805,214 @@ namespace Brirolin.UHLL
             /// <summary>
             /// Property for the Transaction ID of the message
             /// </summary>
-            public int TransactionID { get; set; }
+            public int TransactionID;
 
             /// <summary>
             /// Property for the Sequence Number of the message
             /// </summary>
-            public int SequenceNumber { get; set; }
+            public int SequenceNumber;
 
             /// <summary>
             /// Property for the HeaderDMM of the message
             /// </summary>
-            public string HeaderDMM { get; set; }
+            public string HeaderDMM;
 
             /// <summary>
             /// Property for the ArrivalDate of the message
             /// </summary>
-            public string ArrivalDate { get; set; }
+            public string ArrivalDate;
 
             /// <summary>
             /// Property for the FullName of the message
             /// </summary>
-            public string FullName { get; set; }
+            public string FullName;
 
             /// <summary>
             /// Property for the BusinessName of the message
             /// </summary>
-            public string BusinessName { get; set; }
+            public string BusinessName;
 
             /// <summary>
             /// Property for the VIPStatus of the message
             /// </summary>
-            public string VIPStatus { get; set; }
+            public string VIPStatus;
 
             /// <summary>
             /// Property for the RestrictionLimit of the message
             /// </summary>
-            public double RestrictionLimit { get; set; }
+            private double _RestrictionLimit;
+            internal bool _useRestrictionLimit;
+            public double RestrictionLimit { get { return _RestrictionLimit; } set { _useRestrictionLimit = true; _RestrictionLimit = value; } }
 
             /// <summary>
             /// Property for the AccountNumber of the message
             /// </summary>
-            public string AccountNumber { get; set; }
+            public string AccountNumber;
 
             /// <summary>
             /// Property for the GroupNumber of the message
             /// </summary>
-            public string GroupNumber { get; set; }
+            public string GroupNumber;
 
             /// <summary>
             /// Property for the GroupDirectoryStatus of the message
             /// </summary>
-            public string GroupDirectoryStatus { get; set; }
+            public string GroupDirectoryStatus;
 
             /// <summary>
             /// Property for the GenericStatus of the message
             /// </summary>
-            public string GenericStatus { get; set; }
+            public string GenericStatus;
 
             /// <summary>
             /// Property for the BalanceAmount of the message
             /// </summary>
-            public double BalanceAmount { get; set; }
+            private double _BalanceAmount;
+            internal bool _useBalanceAmount;
+            public double BalanceAmount { get { return _BalanceAmount; } set { _useBalanceAmount = true; _BalanceAmount = value; } }
 
             /// <summary>
             /// Property for the MessageWaiting of the message
             /// </summary>
-            public string MessageWaiting { get; set; }
+            public string MessageWaiting;
 
             /// <summary>
             /// Property for the GuestID of the message
             /// </summary>
-            public string GuestID { get; set; }
+            public string GuestID;
 
             /// <summary>
             /// Property for the Language of the message
             /// </summary>
-            public string Language { get; set; }
+            public string Language;
 
             /// <summary>
             /// Property for the VoiceDID of the message
             /// </summary>
-            public string VoiceDID { get; set; }
+            public string VoiceDID;
 
             /// <summary>
             /// Property for the DataDID of the message
             /// </summary>
-            public string DataDID { get; set; }
+            public string DataDID;
 
             /// <summary>
             /// Property for the StationNumber of the message
             /// </summary>
-            public string StationNumber { get; set; }
+            public string StationNumber;
 
             /// <summary>
             /// Property for the RoomNumber of the message
             /// </summary>
-            public string RoomNumber { get; set; }
+            public string RoomNumber;
 
             /// <summary>
             /// Property for the Inhibit of the message
             /// </summary>
-            public bool Inhibit { get; set; }
+            private bool _inhibit;
+            internal bool _useInhibit;
+            public bool Inhibit { get { return _inhibit; } set { _useInhibit = true; _inhibit = value; } }
 
             /// <summary>
             /// Property for the DMM of the message
             /// </summary>
-            public string DMM { get; set; }
+            public string DMM;
 
             /// <summary>
             /// Property for the Password of the message
             /// </summary>
-            public string Password { get; set; }
+            public string Password;
 
             /// <summary>
             /// Property for the AccessLevel of the message
             /// </summary>
-            public string AccessLevel { get; set; }
+            public string AccessLevel;
 
             /// <summary>
             /// Property for the Rate of the message
             /// </summary>
-            public string Rate { get; set; }
+            public string Rate;
 
             /// <summary>
             /// Property for the ArrivalTime of the message
             /// </summary>
-            public string ArrivalTime { get; set; }
+            public string ArrivalTime;
 
             /// <summary>
             /// Property for the GuestPIN of the message
             /// </summary>
-            public string GuestPIN { get; set; }
+            public string GuestPIN;
 
             /// <summary>
             /// Property for the MovieAccess of the message
             /// </summary>
-            public string MovieAccess { get; set; }
+            public string MovieAccess;
 
             /// <summary>
             /// Property for the BillingAccess of the message
             /// </summary>
-            public string BillingAccess { get; set; }
+            public string BillingAccess;
 
             /// <summary>
             /// Property for the GameAccess of the message
             /// </summary>
-            public string GameAccess { get; set; }
+            public string GameAccess;
 
             /// <summary>
             /// Property for the MaidStatus of the message
             /// </summary>
-            public string MaidStatus { get; set; }
+            public string MaidStatus;
 
             /// <summary>
             /// Property for the DNDStatus of the message
             /// </summary>
-            public string DNDStatus { get; set; }
+            public string DNDStatus;
 
             /// <summary>
             /// Property for the GroupName of the message
             /// </summary>
-            public string GroupName { get; set; }
+            public string GroupName;
 
             /// <summary>
             /// Property for the MusicPreference of the message
             /// </summary>
-            public string MusicPreference { get; set; }
+            public string MusicPreference;
 
             /// <summary>
             /// Property for the DepartureDate of the message
             /// </summary>
-            public string DepartureDate { get; set; }
+            public string DepartureDate;
 
             /// <summary>
             /// Property for the CheckoutTime of the message
             /// </summary>
-            public string CheckoutTime { get; set; }
+            public string CheckoutTime;
 
             /// <summary>
             /// Property for the FirstName of the message
             /// </summary>
-            public string FirstName { get; set; }
+            public string FirstName;
 
             /// <summary>
             /// Property for the LastName of the message
             /// </summary>
-            public string LastName { get; set; }
+            public string LastName;
 
             /// <summary>
             /// Property for the PhoneNumber of the message
             /// </summary>
-            public string PhoneNumber { get; set; }
+            public string PhoneNumber;
 
             /// <summary>
             /// Property for the EmailAddress of the message
             /// </summary>
-            public string EmailAddress { get; set; }
+            public string EmailAddress;
 
             /// <summary>
             /// Property for the MembershipNumber of the message
             /// </summary>
-            public string MembershipNumber { get; set; }
+            public string MembershipNumber;
+            public string VendorSpecificField;
         }
         #endregion
 
@@ -1933,32 +1239,32 @@ namespace Brirolin.UHLL
             /// <summary>
             /// Property for the Transaction ID of the message
             /// </summary>
-            public int TransactionID { get; set; }
+            public int TransactionID;
 
             /// <summary>
             /// Property for the Sequence Number of the message
             /// </summary>
-            public int SequenceNumber { get; set; }
+            public int SequenceNumber;
 
             /// <summary>
             /// Property for the HeaderDMM of the message
             /// </summary>
-            public string HeaderDMM { get; set; }
+            public string HeaderDMM;
 
             /// <summary>
             /// Property for the TextString of the message
             /// </summary>
-            public string TextString { get; set; }
+            public string TextString;
 
             /// <summary>
             /// Property for the GenericStatus of the message
             /// </summary>
-            public string GenericStatus { get; set; }
+            public string GenericStatus;
 
             /// <summary>
             /// Property for the DMM of the message
             /// </summary>
-            public string DMM { get; set; }
+            public string DMM;
 
         }
         #endregion
@@ -2017,22 +1323,22 @@ namespace Brirolin.UHLL
             /// <summary>
             /// Property for the Transaction ID of the message
             /// </summary>
-            public int TransactionID { get; set; }
+            public int TransactionID;
 
             /// <summary>
             /// Property for the Sequence Number of the message
             /// </summary>
-            public int SequenceNumber { get; set; }
+            public int SequenceNumber;
 
             /// <summary>
             /// Property for the HeaderDMM of the message
             /// </summary>
-            public string HeaderDMM { get; set; }
+            public string HeaderDMM;
 
             /// <summary>
             /// Property for the DMM of the message
             /// </summary>
-            public string DMM { get; set; }
+            public string DMM;
 
         }
         #endregion
@@ -2084,32 +1390,32 @@ namespace Brirolin.UHLL
             /// <summary>
             /// Property for the Transaction ID of the message
             /// </summary>
-            public int TransactionID { get; set; }
+            public int TransactionID;
 
             /// <summary>
             /// Property for the Sequence Number of the message
             /// </summary>
-            public int SequenceNumber { get; set; }
+            public int SequenceNumber;
 
             /// <summary>
             /// Property for the HeaderDMM of the message
             /// </summary>
-            public string HeaderDMM { get; set; }
+            public string HeaderDMM;
 
             /// <summary>
             /// Property for the TextString of the message
             /// </summary>
-            public string TextString { get; set; }
+            public string TextString;
 
             /// <summary>
             /// Property for the GenericStatus of the message
             /// </summary>
-            public string GenericStatus { get; set; }
+            public string GenericStatus;
 
             /// <summary>
             /// Property for the DMM of the message
             /// </summary>
-            public string DMM { get; set; }
+            public string DMM;
 
         }
         #endregion
@@ -2707,42 +2013,43 @@ namespace Brirolin.UHLL
             /// <summary>
             /// Property for the Transaction ID of the message
             /// </summary>
-            public int TransactionID { get; set; }
+            public int TransactionID;
 
             /// <summary>
             /// Property for the Sequence Number of the message
             /// </summary>
-            public int SequenceNumber { get; set; }
+            public int SequenceNumber;
 
             /// <summary>
             /// Property for the HeaderDMM of the message
             /// </summary>
-            public string HeaderDMM { get; set; }
+            public string HeaderDMM;
 
             /// <summary>
             /// Property for the AccountNumber of the message
             /// </summary>
-            public string AccountNumber { get; set; }
+            public string AccountNumber;
 
             /// <summary>
             /// Property for the StationNumber of the message
             /// </summary>
-            public string StationNumber { get; set; }
+            public string StationNumber;
 
             /// <summary>
             /// Property for the RoomNumber of the message
             /// </summary>
-            public string RoomNumber { get; set; }
+            public string RoomNumber;
 
             /// <summary>
             /// Property for the GuestPIN of the message
             /// </summary>
-            public string GuestPIN { get; set; }
+            public string GuestPIN;
 
             /// <summary>
             /// Property for the MusicPreference of the message
             /// </summary>
-            public string MusicPreference { get; set; }
+            public string MusicPreference;
+            public string ExcludedDMMs;
 
         }
         #endregion

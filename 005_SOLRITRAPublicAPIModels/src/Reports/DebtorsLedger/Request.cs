@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using static SOLRITRA.PublicAPIModels.Reports.Enums;
 
 namespace SOLRITRA.PublicAPIModels.Reports.DebtorsLedger
 {

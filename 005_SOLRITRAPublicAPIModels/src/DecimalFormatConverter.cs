@@ -1,0 +1,33 @@
+using Newtonsoft.Json;
+using System;
+
+namespace SOLRITRA.PublicAPIModels
+{
+    /// <summary>
+    /// Writes a decimal formatted with the format string given to the constructor.
+    /// </summary>
+    public class DecimalFormatConverter : JsonConverter
+    {
+        private readonly string _format;
+
+        public DecimalFormatConverter(string format)
+        {
+            _format = format;
+        }
+
+        public override bool CanConvert(Type objectType)
+        {
+            return objectType == typeof(decimal) || objectType == typeof(decimal?);
+        }
+
+        public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
+        {
+            writer.WriteRawValue(string.Format(_format, value));
+        }
+
+        public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
+        {
+            return serializer.Deserialize(reader, objectType);
+        }
+    }
+}
