@@ -1,8 +1,7 @@
 using System;
-using SOLRITRA.Tokenize.Connection.Model;
 using SOLRITRA.Tokenize.Connection;
 using System.Security.Cryptography;
-using Environment = SOLRITRA.Tokenize.Connection.Model.Environment;
+using Environment = SOLRITRA.Tokenize.Connection.PublicConnectionEnvironment;
 
 
 

@@ -342,9 +342,10 @@ namespace FenviMex
             return true;
         }
 
-        private SOLRITRAUpdateProductVersion GetUpdateProductVersionOld()
+        private SOLRITRAUpdateProductVersion GetUpdateProductVersionOld(string BaseAPIUrl)
         {
-            SOLRITRAUpdateProductVersion productVersion = null;
+            var client = new FenviMexServices.FenviMexServicesSoapClient(new System.ServiceModel.BasicHttpBinding(), new System.ServiceModel.EndpointAddress(BaseAPIUrl));
+            SOLRITRAUpdateProductVersion productVersion = client.GetLatestProductVersion((int)ProductId, ClientId.ToString(), IncludeBetaVersions, SOLRITRAVersion);
             return productVersion;
         }
 
@@ -360,7 +361,7 @@ namespace FenviMex
                 }
                 else
                 {
-                    productVersion = GetUpdateProductVersionOld();
+                    productVersion = GetUpdateProductVersionOld(BaseAPIUrl);
                 }
             }
             catch (Exception ex)

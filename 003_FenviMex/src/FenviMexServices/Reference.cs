@@ -170,6 +170,30 @@ namespace FenviMex.FenviMexServices {
             this.bHasNoService = bHasNoService;
         }
     }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://updates.vendor.example/FenviMexServices/WebService/CFenviMexS" +
+        "ervices")]
+    public partial class CProductVersionInfo : Update.SOLRITRAUpdateProductVersion {
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://updates.vendor.example/FenviMexServices/WebService/CFenviMexS" +
+        "ervices")]
+    public partial class CClientRecordData {
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://updates.vendor.example/FenviMexServices/WebService/CFenviMexS" +
+        "ervices")]
+    public partial class CClientRecordData2 {
+    }
 }
 
 #pragma warning restore 1591
