@@ -4,7 +4,8 @@ using System;
 namespace SOLRITRA.PublicAPIModels
 {
     /// <summary>
-    /// Writes a decimal formatted with the format string given to the constructor.
+    /// Writes a decimal as a string formatted with the format string given to the constructor,
+    /// and reads it back.
     /// </summary>
     public class DecimalFormatConverter : JsonConverter
     {
@@ -22,7 +23,7 @@ namespace SOLRITRA.PublicAPIModels
 
         public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
         {
-            writer.WriteRawValue(string.Format(_format, value));
+            writer.WriteValue(string.Format(_format, value));
         }
 
         public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
