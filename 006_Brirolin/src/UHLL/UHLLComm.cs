@@ -153,9 +153,9 @@ UHLLMessage theMessage;                                                         
                     // one packet, or more than one; the leftover stays in the accumulator for the
                     // next read.
                     theTransactionManager.AddDataToAccumulator(args.DataReceived);      // Add data to the transaction manager accumulator
-                    // Only one packet is taken from the accumulator per read event. Any further
-                    // complete packet already buffered waits until more data arrives.
-                    if (theTransactionManager.ProcessInboundData(out packetOfData))     // Assemble and process inbound data, data is removed from the front of the accumulator
+                    // Every complete packet in the accumulator is taken, since one read may
+                    // hold several (an ACK and a message, or a burst).
+                    while (theTransactionManager.ProcessInboundData(out packetOfData))     // Assemble and process inbound data, data is removed from the front of the accumulator
                     {
                         // We now have a full packet of data (a UHLL message with an envelope around it).
                         // Find out if we should send a reply message.
