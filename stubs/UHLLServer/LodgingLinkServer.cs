@@ -114,7 +114,7 @@ namespace UHLLServer
                         new Thread(() => Serve(connection)) { IsBackground = true }.Start();
                     }
                 }
-                catch (SocketException) { }
+                catch (Exception) { } // stopped
             }) { IsBackground = true }.Start();
         }
 
@@ -140,7 +140,7 @@ namespace UHLLServer
                     }
                 }
             }
-            catch (IOException) { }
+            catch (Exception ex) when (ex is IOException || ex is ObjectDisposedException) { }
             log.WriteLine("client disconnected");
         }
 
@@ -190,7 +190,7 @@ namespace UHLLServer
                 string[] pair = part.Split('=', 2);
                 frame.Fields.Add(new KeyValuePair<int, string>(int.Parse(pair[0]), pair[1]));
             }
-            if (client == null)
+            if (!SpinWait.SpinUntil(() => client != null, 5000))
                 throw new InvalidOperationException("No client is connected");
             answered.Reset();
             Write(client, frame);

@@ -100,21 +100,24 @@ namespace Brirolin.CALVAREL.Library
                     //***************************
                     //NOTE: the way this works is the SAME async args is used for each receive, beware of race conditions
                     //***************************
- 
-                    //Need to kick off another Async Receive to listen for incoming data
-                    //Do this prior to calling the event notifier so old local variables are recovered for the next operation
-
-                    if (theSocket.Connected)
-                    {
-                        // If the socket is no longer connected, no further receive is posted and
-                        // incoming data stops being read until Connect is called again.
-                        theSocket.ReceiveFromAsync(args);
-                    }
 
                     //Call the event to do something with the data
                     if (OnReadDataEvent != null)
                     {
                         OnReadDataEvent(this, ReadDataArgs);
+                    }
+
+                    //Need to kick off another Async Receive to listen for incoming data
+                    //Do this after calling the event notifier, so received chunks reach it one at a time and in order
+
+                    if (theSocket.Connected)
+                    {
+                        // If the socket is no longer connected, no further receive is posted and
+                        // incoming data stops being read until Connect is called again.
+                        // A receive that completes at once raises no Completed event, so it is
+                        // handled here.
+                        if (!theSocket.ReceiveFromAsync(args))
+                            ReadDataCompleted(sender, args);
                     }
                 }
                 else
@@ -220,14 +223,15 @@ namespace Brirolin.CALVAREL.Library
                     args.Completed += new EventHandler<SocketAsyncEventArgs>(ReadDataCompleted);
                     args.SetBuffer(tempReadBuffer, 0, 8192);
 
-                    theSocket.ReceiveFromAsync(args);
+                    if (!theSocket.ReceiveFromAsync(args))
+                        ReadDataCompleted(this, args);
                 }
                 catch (SocketException ex)
                 {
                     // Codes not listed below, such as a timeout, fall back to 2.
                     nErrorCode = 2;
 
-                    switch (ex.ErrorCode)
+                    switch ((int)ex.SocketErrorCode)
                     {
                         // 10048 is WSAEADDRINUSE, usually another socket already bound to the same
                         // local UDP port.
