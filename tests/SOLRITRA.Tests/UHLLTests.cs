@@ -338,7 +338,12 @@ namespace SOLRITRA.Tests
                 Port = ((IPEndPoint)listener.LocalEndpoint).Port;
             }
 
-            public void Accept() => stream = listener.AcceptTcpClient().GetStream();
+            public UHLLComm Connect(UHLLComm client)
+            {
+                client.Connect();
+                stream = listener.AcceptTcpClient().GetStream();
+                return client;
+            }
 
             public void Write(params byte[][] parts) => stream.Write(parts.SelectMany(p => p).ToArray());
 
@@ -367,9 +372,7 @@ namespace SOLRITRA.Tests
         public void BadChecksum_IsNakedAndRaisesNothing()
         {
             using var peer = new Peer();
-            var client = NewComm(peer.Port);
-            client.Connect();
-            peer.Accept();
+            var client = peer.Connect(NewComm(peer.Port));
             byte[] bad = Frame(17, 5, "101");
             bad[^1] ^= 0x55;
             peer.Write(bad);
@@ -384,9 +387,7 @@ namespace SOLRITRA.Tests
         public void NakThenSilence_ResendTwiceThenDeviceNotResponding()
         {
             using var peer = new Peer();
-            var client = NewComm(peer.Port);
-            client.Connect();
-            peer.Accept();
+            var client = peer.Connect(NewComm(peer.Port));
             client.AreYouThere(new UHLLComm.AreYouThereMessageArgs());
             var first = peer.Read();
             peer.Write(new UHLLFrame { Type = 46, TransactionID = first.TransactionID }.ToPacket());
@@ -402,9 +403,7 @@ namespace SOLRITRA.Tests
         public void Accumulator_TakesEveryFrameOfARead_AndKeepsAPartialOne()
         {
             using var peer = new Peer();
-            var client = NewComm(peer.Port);
-            client.Connect();
-            peer.Accept();
+            var client = peer.Connect(NewComm(peer.Port));
             byte[] third = Frame(17, 3, "103");
             peer.Write(new byte[] { 0x33, 0x03, 0x41 }, Frame(17, 1, "101"), Frame(19, 2, "102"), third.Take(6).ToArray());
             Assert.Equal("101", Raised<UHLLComm.MaidCodeMessageArgs>("OnMaidCodeEvent").RoomNumber);
