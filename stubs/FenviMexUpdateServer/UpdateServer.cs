@@ -50,7 +50,7 @@ namespace FenviMexUpdateServer
                 if (fields == null)
                     result = null;
                 else
-                    result.Add(fields.OrderBy(f => Array.IndexOf(new[] { "ProductId", "VersionNumber", "VersionNumberLong", "Location", "MD5Hash" }, f.Name)).Select(f => new XElement(ServiceNs + f.Name, f.Value)));
+                    result.Add(fields.Select(f => new XElement(ServiceNs + f.Name, f.Value)));
                 var envelope = new XElement(SoapNs + "Envelope", new XElement(SoapNs + "Body", new XElement(ServiceNs + "GetLatestProductVersionResponse", result)));
                 return Results.Content(envelope.ToString(), "text/xml; charset=utf-8");
             });
@@ -80,13 +80,14 @@ namespace FenviMexUpdateServer
                 return null;
             string version = Path.GetFileNameWithoutExtension(latest).Replace("-beta", "");
             using var stream = File.OpenRead(latest);
+            // In the order the SOAP client's serializer reads them; the REST client reads by name.
             return new[]
             {
-                ("Location", baseUrl + "/packages/" + product + "/" + Path.GetFileName(latest)),
-                ("MD5Hash", Convert.ToHexString(MD5.HashData(stream))),
                 ("ProductId", product.ToString()),
                 ("VersionNumber", version),
-                ("VersionNumberLong", string.Join(".", version.Split('.').Select(p => p.PadLeft(4, '0'))))
+                ("VersionNumberLong", string.Join(".", version.Split('.').Select(p => p.PadLeft(4, '0')))),
+                ("Location", baseUrl + "/packages/" + product + "/" + Path.GetFileName(latest)),
+                ("MD5Hash", Convert.ToHexString(MD5.HashData(stream)))
             };
         }
 
