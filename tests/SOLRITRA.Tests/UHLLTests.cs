@@ -217,6 +217,10 @@ namespace SOLRITRA.Tests
             comm.ExpressCheckout(new UHLLComm.ExpressCheckoutMessageArgs { TransactionID = checkout.TransactionID, AccountNumber = "A1" });
             Assert.Equal(checkout.TransactionID, Sent(34).TransactionID);
 
+            server.Send("59 149=30.00 288=1.25 292=Soup");
+            var data = Raised<UHLLComm.POSPostRequestDataMessageArgs>("OnPOSPostRequestDataEvent");
+            Assert.Equal((1.25, "Soup"), (data.Tax, data.SelectedItemDescription));
+
             server.Send("61 106=A1 149=12.50");
             var post = Raised<UHLLComm.POSPostRequestMessageArgs>("OnPOSPostRequestEvent");
             Assert.Equal(12.5, post.ChargeAmount);
@@ -273,7 +277,7 @@ namespace SOLRITRA.Tests
             Assert.Equal("T1", Sent(96).Value(181));
             Sent(86, "101");
             Sent(88);
-            Assert.Equal("0", Sent(7, "101").Value(333));
+            Assert.Equal("0", Sent(7, "101").Value(341));
             Assert.Equal(link.TransactionID, Raised<UHLLComm.KeyLinkMessageArgs>("OnKeyLinkEvent").TransactionID);
             Assert.Equal(create.TransactionID, Raised<UHLLComm.KeyCreateMessageArgs>("OnKeyCreateEvent").TransactionID);
             Assert.Equal(read.TransactionID, Raised<UHLLComm.KeyReadResponseMessageArgs>("OnKeyReadResponseEvent").TransactionID);

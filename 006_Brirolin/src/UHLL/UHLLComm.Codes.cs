@@ -39,8 +39,7 @@ namespace Brirolin.UHLL
         }
 
         /// <summary>
-        /// Triplet DFIDs, as the other senders and raise methods pass them for the same fields.
-        /// The last group is used nowhere else by number and takes DFIDs no other field uses.
+        /// Triplet DFIDs, as UHLLMessage.UHLLDFIDs numbers them.
         /// </summary>
         public enum TripletCodes
         {
@@ -102,13 +101,13 @@ namespace Brirolin.UHLL
             LockType = 346,
             LockName = 347,
 
-            RevenueCenter = 180,
-            Taxes = 219,
-            Discount = 220,
-            ServiceCharge = 221,
-            SelectedItemDescription = 222,
-            SelectedItemNumber = 223,
-            NumberOfVehicles = 333
+            RevenueCenter = 320,
+            Taxes = 288,
+            Discount = 289,
+            ServiceCharge = 291,
+            SelectedItemDescription = 292,
+            SelectedItemNumber = 293,
+            NumberOfVehicles = 341
         }
     }
 }
