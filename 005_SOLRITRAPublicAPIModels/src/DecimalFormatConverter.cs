@@ -1,11 +1,12 @@
 using Newtonsoft.Json;
 using System;
+using System.Globalization;
 
 namespace SOLRITRA.PublicAPIModels
 {
     /// <summary>
     /// Writes a decimal as a string formatted with the format string given to the constructor,
-    /// and reads it back.
+    /// and reads it back in the same (current) culture.
     /// </summary>
     public class DecimalFormatConverter : JsonConverter
     {
@@ -28,6 +29,8 @@ namespace SOLRITRA.PublicAPIModels
 
         public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
         {
+            if (reader.TokenType == JsonToken.String)
+                return decimal.Parse((string)reader.Value, NumberStyles.Number, CultureInfo.CurrentCulture);
             return serializer.Deserialize(reader, objectType);
         }
     }

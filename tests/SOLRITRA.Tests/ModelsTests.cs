@@ -5,6 +5,7 @@ using SOLRITRA.PublicAPIModels.ARI;
 using SOLRITRA.PublicAPIModels.Company;
 using SOLRITRA.PublicAPIModels.TravelAgent;
 using System;
+using System.Globalization;
 using Xunit;
 
 namespace SOLRITRA.Tests
@@ -24,9 +25,18 @@ namespace SOLRITRA.Tests
         [Fact]
         public void MoreDecimalsFormatConverter_WritesSixPlacesAndReadsThemBack()
         {
-            string json = JsonConvert.SerializeObject(new TransactionFull { exchangeRate = 0.7312m });
-            Assert.Equal(string.Format("{0:N6}", 0.7312m), (string)JObject.Parse(json)["exchangeRate"]);
-            Assert.Equal(0.7312m, JsonConvert.DeserializeObject<TransactionFull>(json).exchangeRate);
+            var culture = CultureInfo.CurrentCulture;
+            try
+            {
+                CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+                string json = JsonConvert.SerializeObject(new TransactionFull { exchangeRate = 1234.7312m });
+                Assert.Equal("1.234,731200", (string)JObject.Parse(json)["exchangeRate"]);
+                Assert.Equal(1234.7312m, JsonConvert.DeserializeObject<TransactionFull>(json).exchangeRate);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         [Fact]
