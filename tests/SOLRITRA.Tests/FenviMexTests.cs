@@ -57,7 +57,7 @@ namespace SOLRITRA.Tests
             File.Copy("/bin/sleep", program);
             string install = Directory.CreateDirectory(Path.Combine(dir, "install")).FullName;
             string zip = Zip(Path.Combine(dir, "update.zip"), "app.cfg", "readme.txt");
-            string start = Script("start.sh", $"sh -c \"{program} 60; true\" >/dev/null 2>&1 &");
+            string start = Script("start.sh", $"sh -c \"{program} 60; true\" >/dev/null 2>&1 &\nwhile ! pgrep -x {name} >/dev/null; do sleep 0.1; done");
             string stop = Script("stop.sh", $"pkill -x {name}\nwhile pgrep -x {name} >/dev/null; do sleep 0.1; done");
             Process.Start(start).WaitForExit();
 
