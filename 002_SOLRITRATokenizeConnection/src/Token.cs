@@ -89,8 +89,7 @@ namespace SOLRITRA.Tokenize.Connection
         }
 
         /// <summary>
-        /// Same checks as GetToken, plus the web-service address. nEnvironment is not used; the
-        /// environment comes from nPublicServiceType instead.
+        /// Same checks as GetToken, plus the web-service address for nEnvironment.
         /// </summary>
         public PublicConnectionInfo GetPublicServiceConnectionInfo(Int32 nSOLRITRAClientNo, string sClientPassword, Int32 nAgentId, string sAgentPassword, Boolean bTrainingDatabase, PublicConnectionEnvironment nEnvironment, PublicServiceType nPublicServiceType, Boolean bReportingDatabase)
         {
@@ -108,10 +107,9 @@ namespace SOLRITRA.Tokenize.Connection
                     sConnectionPiped = BuildConnectionPipe(oConnection, nAgentId, bReportingDatabase);
                     sConnectionEncrypted = EncryptConnectionString(sConnectionPiped);
                     oPublicConnectionInfo.Token = sConnectionEncrypted;
-                    // The service type is cast straight to the environment enum, so its numeric
-                    // value decides the Live or Test URL. Any value that matches neither falls
-                    // back to Live.
-                    oPublicConnectionInfo.WebserviceURLPrefix = GetPublicWebserviceURLPrefix((SOLRITRAConnection.EnvironmentRunningFrom)nPublicServiceType, oConnection.URL_SOLRITRAPublicService);
+                    // The environment decides the Live or Test URL. Any value that matches neither
+                    // falls back to Live.
+                    oPublicConnectionInfo.WebserviceURLPrefix = GetPublicWebserviceURLPrefix((SOLRITRAConnection.EnvironmentRunningFrom)nEnvironment, oConnection.URL_SOLRITRAPublicService);
                     // The full URL is the prefix plus the service path, for example a Live prefix
                     // followed by "/SOLRITRAPublicService.PosService.svc" for POS.
                     oPublicConnectionInfo.WebserviceURL = oPublicConnectionInfo.WebserviceURLPrefix + GetPublicWebserviceURLEndPart(nPublicServiceType);

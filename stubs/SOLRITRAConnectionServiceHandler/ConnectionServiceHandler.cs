@@ -23,13 +23,12 @@ namespace SOLRITRAConnectionServiceHandler.SRef
     public class SOLRITRAConnection
     {
         /// <summary>
-        /// Numbered so that a PublicServiceType cast to it gives Live for POS (2) and Test for
-        /// DataMining (3); other values fall back to Live.
+        /// Numbered as PublicConnectionEnvironment, which Token casts to it.
         /// </summary>
         public enum EnvironmentRunningFrom
         {
-            Live = 2,
-            Test = 3
+            Live = 1,
+            Test = 2
         }
 
         public int ClientId { get; set; }

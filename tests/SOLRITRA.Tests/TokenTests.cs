@@ -41,7 +41,7 @@ namespace SOLRITRA.Tests
         }
 
         [Fact]
-        public void GetPublicServiceConnectionInfo_UrlFollowsTheServiceType()
+        public void GetPublicServiceConnectionInfo_UrlFollowsTheEnvironmentAndServiceType()
         {
             var token = new Token();
             var pos = token.GetPublicServiceConnectionInfo(1001, "harbour", 7, "agent7", false, PublicConnectionEnvironment.Live, Token.PublicServiceType.POS, false);
@@ -49,9 +49,9 @@ namespace SOLRITRA.Tests
             Assert.Equal(1001, token.GetConnectionInfo(pos.Token).SOLRITRAClientNo);
 
             var dataMining = token.GetPublicServiceConnectionInfo(1001, "harbour", 7, "agent7", false, PublicConnectionEnvironment.Live, Token.PublicServiceType.DataMining, false);
-            Assert.Equal("https://test.harbour.test/SOLRITRAPublicService.DataMining.svc", dataMining.WebserviceURL);
+            Assert.Equal("https://live.harbour.test/SOLRITRAPublicService.DataMining.svc", dataMining.WebserviceURL);
             var kiosk = token.GetPublicServiceConnectionInfo(1001, "harbour", 7, "agent7", false, PublicConnectionEnvironment.Test, Token.PublicServiceType.Kiosk, false);
-            Assert.Equal("https://live.harbour.test/SOLRITRAPublicService.KioskService.svc", kiosk.WebserviceURL);
+            Assert.Equal("https://test.harbour.test/SOLRITRAPublicService.KioskService.svc", kiosk.WebserviceURL);
         }
 
         [Fact]
