@@ -207,7 +207,7 @@ namespace FenviMex
         }
         private bool StartProcess(string processName, string startScriptPath, bool skipStartCheck)
         {
-            Process process = Process.Start(startScriptPath);
+            using Process process = Process.Start(startScriptPath);
 
             if (!skipStartCheck)
             {
@@ -256,7 +256,7 @@ namespace FenviMex
 
         private void StopProcess(string processName, string stopScriptPath)
         {
-            Process stopProcess = Process.Start(stopScriptPath);
+            using Process stopProcess = Process.Start(stopScriptPath);
 
             var counter = 0;
             while (!stopProcess.HasExited && counter < 5)
@@ -381,14 +381,15 @@ namespace FenviMex
 
             try
             {
-                HttpClient client = new HttpClient();
+                using HttpClient client = new HttpClient();
                 client.DefaultRequestHeaders.Add("Accept", "text/xml");
 
                 string BaseURL = BaseAPIUrl;
                 string url = BaseURL + string.Format(BaseURLPath, ClientId);
 
                 Task<HttpResponseMessage> response = client.GetAsync(url);
-                var resultResponse = response.Result.Content.ReadAsStringAsync().Result;
+                using HttpResponseMessage responseMessage = response.Result;
+                var resultResponse = responseMessage.Content.ReadAsStringAsync().Result;
 
                 XElement xmlTree = XElement.Parse(resultResponse);
                 var ns = (XNamespace)"http://schemas.datacontract.org/2004/07/SOLRITRAPrint.Models";

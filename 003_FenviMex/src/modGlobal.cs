@@ -133,10 +133,16 @@ namespace FenviMex
                 System.IO.FileStream oFS = new System.IO.FileStream(sFilename, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read, 32768);
                 System.Security.Cryptography.MD5CryptoServiceProvider oMD5Hasher = new System.Security.Cryptography.MD5CryptoServiceProvider();
 
-                byte[] ArrayValue = oMD5Hasher.ComputeHash(oFS);
-
-                //Close The File
-                oFS.Close();
+                byte[] ArrayValue;
+                try
+                {
+                    ArrayValue = oMD5Hasher.ComputeHash(oFS);
+                }
+                finally
+                {
+                    //Close The File
+                    oFS.Close();
+                }
                 oFS = null;
 
                 //Build The String
