@@ -187,7 +187,7 @@ namespace SOLRITRA.Interfaces.AssaAbloy
         {
             Encoding enc = Encoding.UTF8;
 
-            System.Security.Cryptography.HMACSHA1 hmac = new System.Security.Cryptography.HMACSHA1(enc.GetBytes(AccessKey));
+            using System.Security.Cryptography.HMACSHA1 hmac = new System.Security.Cryptography.HMACSHA1(enc.GetBytes(AccessKey));
             hmac.Initialize();
 
             byte[] buffer = enc.GetBytes(Signature);
@@ -391,7 +391,7 @@ namespace SOLRITRA.Interfaces.AssaAbloy
             }
 
             var Parameters = new List<string>();
-            string Method = "doors" + "/" + Request.DoorId;
+            string Method = "doors" + "/" + HttpUtility.UrlEncode(Request.DoorId);
 
             string doorsJson = SendMessage(HTTPVerb.GET, Method, "", Parameters, Request);
             return JsonConvert.DeserializeObject<Door>(doorsJson);
@@ -512,7 +512,7 @@ namespace SOLRITRA.Interfaces.AssaAbloy
             return Encoding.UTF8.GetString(test);
         }
 
-        internal static string SendMessage(HTTPVerb Verb, string Uri, NameValueCollection Headers, string PostBody)
+        internal static string SendMessage(HTTPVerb Verb, string Uri, NameValueCollection Headers, string PostBody, DateTime? Date = null)
         {
             // creat webrequest
             WebRequest request = WebRequest.Create(Uri);
@@ -533,10 +533,10 @@ namespace SOLRITRA.Interfaces.AssaAbloy
                 }
             }
 
-            // if user hasn't added a date, default from header
+            // if user hasn't added a date, send the signed date, or the clock when nothing is signed
             if (!DateIsSet)
             {
-                (request as HttpWebRequest).Date = DateTime.UtcNow;
+                (request as HttpWebRequest).Date = Date ?? DateTime.UtcNow;
             }
 
             switch (Verb)
@@ -569,7 +569,8 @@ namespace SOLRITRA.Interfaces.AssaAbloy
             string responseMessage = "";
             try
             {
-                var sr = new StreamReader(request.GetResponse().GetResponseStream());
+                using var response = request.GetResponse();
+                using var sr = new StreamReader(response.GetResponseStream());
                 responseMessage = sr.ReadToEnd();
             }
             catch (WebException ex)
@@ -577,7 +578,7 @@ namespace SOLRITRA.Interfaces.AssaAbloy
                 HttpWebResponse webResponse = ex.Response as HttpWebResponse;
                 if (webResponse != null)
                 {
-                    var sr = new StreamReader(webResponse.GetResponseStream());
+                    using var sr = new StreamReader(webResponse.GetResponseStream());
                     responseMessage = sr.ReadToEnd();
                     // try to parse json
                     try
@@ -697,7 +698,7 @@ namespace SOLRITRA.Interfaces.AssaAbloy
                 headers.Add("X-Aah-Date", GetDateString(Request.DateOfNow));
             }
 
-            return SendMessage(Verb, apiResource, headers, message);
+            return SendMessage(Verb, apiResource, headers, message, Request.DateOfNow);
         }
 
         internal string GetContentMD5(string Content)

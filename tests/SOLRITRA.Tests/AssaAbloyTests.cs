@@ -98,12 +98,9 @@ namespace SOLRITRA.Tests
         }
 
         [Fact]
-        public void DateHeaderSignature_AcceptedForNow_RefusedForAnotherTime()
+        public void DateSignature_SendsTheSignedDateInTheDateHeader()
         {
-            var functions = Connect();
-            Assert.Equal(2, functions.GetEncoders(new EncoderRequest { DateOfNow = DateTime.UtcNow }).EncoderIds.Count);
-            var error = Assert.Throws<SOLRITRAException>(() => functions.GetEncoders(new EncoderRequest { DateOfNow = DateTime.UtcNow.AddHours(-1) }));
-            Assert.Equal("Unauthorized.Signature does not match", error.Message);
+            Assert.Equal(2, Connect().GetEncoders(new EncoderRequest { DateOfNow = DateTime.UtcNow.AddHours(-1) }).EncoderIds.Count);
         }
 
         [Fact]
@@ -113,6 +110,8 @@ namespace SOLRITRA.Tests
             Assert.Equal("Invalid credentials.Unknown username or wrong password", login.Message);
             var door = Assert.Throws<SOLRITRAException>(() => Connect().GetDoors(Now(new DoorRequest { DoorId = "D404" })));
             Assert.Equal("Door not found.No door D404", door.Message);
+            var reserved = Assert.Throws<SOLRITRAException>(() => Connect().GetDoors(Now(new DoorRequest { DoorId = "D101?x" })));
+            Assert.Equal("Door not found.No door D101?x", reserved.Message);
         }
 
         [Theory]
