@@ -1,6 +1,7 @@
 using Brirolin.UHLL;
 using System;
 using System.Collections.Concurrent;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -96,6 +97,13 @@ namespace SOLRITRA.Tests
             Assert.Equal(3, new UHLLComm { DestinationIPAddress = "127.0.0.1", DestinationIPPort = 5000, CommunicationType = 9 }.Connect());
             Assert.Equal(4, new UHLLComm { DestinationIPAddress = "127.0.0.1", DestinationIPPort = 0, CommunicationType = 3 }.Connect());
             Assert.Equal(7, new UHLLComm { DestinationIPAddress = "127.0.0.1", DestinationIPPort = TestPorts.Free(), CommunicationType = 3 }.Connect());
+
+            // A malformed address leaves no bound UDP socket behind to block the next Connect.
+            var udp = new UHLLComm { DestinationIPAddress = "no address", DestinationIPPort = TestPorts.Free(), CommunicationType = 2 };
+            Assert.Throws<FormatException>(() => udp.Connect());
+            udp.DestinationIPAddress = "127.0.0.1";
+            Assert.Equal(0, udp.Connect());
+            udp.Disconnect();
         }
 
         [Fact]
@@ -231,6 +239,32 @@ namespace SOLRITRA.Tests
             var payment = Raised<UHLLComm.POSPaymentNotificationMessageArgs>("OnPOSPaymentNotificationEvent");
             comm.POSPaymentNotificationResponse(new UHLLComm.POSPaymentNotificationResponseMessageArgs { TransactionID = payment.TransactionID, GenericStatus = "OK" });
             Assert.Equal("OK", Sent(85).Value(144));
+        }
+
+        [Fact]
+        public void Amounts_GoAndComeWithAPointUnderACommaCulture()
+        {
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                using var peer = new Peer();
+                var client = peer.Connect(NewComm(peer.Port));
+                client.ResyncData(new UHLLComm.ResyncDataMessageArgs { RoomNumber = "101", BalanceAmount = 12.5 });
+                Assert.Equal("12.50", peer.Read().Value(150));
+                foreach (var (type, dfid, name, member) in new[] { (38, 149, "OnPostEvent", "ChargeAmount"), (61, 149, "OnPOSPostRequestEvent", "ChargeAmount"),
+                    (67, 149, "OnPostCallChargeEvent", "ChargeAmount"), (80, 150, "OnResyncDataEvent", "BalanceAmount"), (84, 149, "OnPOSPaymentNotificationEvent", "ChargeAmount") })
+                {
+                    peer.Write(new UHLLFrame { Type = type, TransactionID = type, Fields = { new System.Collections.Generic.KeyValuePair<int, string>(dfid, "1234.56") } }.ToPacket());
+                    object args = Raised<object>(name);
+                    Assert.Equal(1234.56, args.GetType().GetField(member)?.GetValue(args) ?? args.GetType().GetProperty(member).GetValue(args));
+                }
+                client.Disconnect();
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Net.Sockets;
 using Brirolin.CALVAREL.Library;
 
@@ -759,7 +760,7 @@ namespace Brirolin.UHLL
         /// </summary>
         private void RaisePostEvent(UHLLMessage theMessage)
         {
-            // Amounts are parsed with double.TryParse using the current culture's number format.
+            // Amounts are parsed with double.TryParse in the invariant culture, as sent on the wire.
             // If the amount does not parse, ChargeAmount keeps its default and no error is
             // reported.
             double dblValue = 0;
@@ -781,7 +782,7 @@ namespace Brirolin.UHLL
                 if (theMessage.GetTriplet((int)TripletCodes.ChargeDescription, ref tempString))          { theArgs.ChargeDescription = tempString; }
                 // Only the charge amount is converted to a number. All the other posting fields
                 // stay as strings.
-                if (theMessage.GetTriplet((int)TripletCodes.ChargeAmount, ref tempString))               { if(double.TryParse( tempString, out dblValue))  theArgs.ChargeAmount = dblValue;  }
+                if (theMessage.GetTriplet((int)TripletCodes.ChargeAmount, ref tempString))               { if(double.TryParse(tempString, CultureInfo.InvariantCulture, out dblValue))  theArgs.ChargeAmount = dblValue;  }
                 if (theMessage.GetTriplet((int)TripletCodes.StationNumber, ref tempString))              { theArgs.StationNumber = tempString; }
                 if (theMessage.GetTriplet((int)TripletCodes.RoomNumber, ref tempString))                 { theArgs.RoomNumber = tempString; }
                 if (theMessage.GetTriplet((int)TripletCodes.Time, ref tempString))                       { theArgs.Time = tempString; }
@@ -821,8 +822,8 @@ namespace Brirolin.UHLL
                 theArgs.HeaderDMM = theMessage.GetDMM();
 
                 if (theMessage.GetTriplet((int)TripletCodes.AccountNumber, ref tempString))    { theArgs.AccountNumber = tempString; }
-                // The balance is parsed with the current culture, like the other amounts.
-                if (theMessage.GetTriplet((int)TripletCodes.BalanceAmount, ref tempString))    { if (double.TryParse( tempString, out dblValue))  theArgs.BalanceAmount = dblValue;  }
+                // The balance is parsed in the invariant culture, like the other amounts.
+                if (theMessage.GetTriplet((int)TripletCodes.BalanceAmount, ref tempString))    { if (double.TryParse(tempString, CultureInfo.InvariantCulture, out dblValue))  theArgs.BalanceAmount = dblValue;  }
                 if (theMessage.GetTriplet((int)TripletCodes.StationNumber, ref tempString))    { theArgs.StationNumber = tempString; }
                 if (theMessage.GetTriplet((int)TripletCodes.RoomNumber, ref tempString))       { theArgs.RoomNumber = tempString; }
 
@@ -1084,18 +1085,18 @@ namespace Brirolin.UHLL
 
                 if (theMessage.GetTriplet((int)TripletCodes.Category, ref tempString))               { theArgs.Category = tempString; }
                 // If the charge amount does not parse, ChargeAmount keeps its default.
-                if (theMessage.GetTriplet((int)TripletCodes.ChargeAmount, ref tempString))           { if(double.TryParse( tempString, out dblValue))  theArgs.ChargeAmount = dblValue;  }
+                if (theMessage.GetTriplet((int)TripletCodes.ChargeAmount, ref tempString))           { if(double.TryParse(tempString, CultureInfo.InvariantCulture, out dblValue))  theArgs.ChargeAmount = dblValue;  }
                 if (theMessage.GetTriplet((int)TripletCodes.TerminalNumber, ref tempString))         { theArgs.TerminalNumber = tempString; }
                 // The Taxes triplet fills the Tax property.
-                if (theMessage.GetTriplet((int)TripletCodes.Taxes, ref tempString))                  { if(double.TryParse( tempString, out dblValue))  theArgs.Tax = dblValue;  }
-                if (theMessage.GetTriplet((int)TripletCodes.Discount, ref tempString))               { if(double.TryParse( tempString, out dblValue))  theArgs.Discount = dblValue;  }
-                if (theMessage.GetTriplet((int)TripletCodes.ServiceCharge, ref tempString))          { if(double.TryParse( tempString, out dblValue))  theArgs.ServiceCharge = dblValue;  }
+                if (theMessage.GetTriplet((int)TripletCodes.Taxes, ref tempString))                  { if(double.TryParse(tempString, CultureInfo.InvariantCulture, out dblValue))  theArgs.Tax = dblValue;  }
+                if (theMessage.GetTriplet((int)TripletCodes.Discount, ref tempString))               { if(double.TryParse(tempString, CultureInfo.InvariantCulture, out dblValue))  theArgs.Discount = dblValue;  }
+                if (theMessage.GetTriplet((int)TripletCodes.ServiceCharge, ref tempString))          { if(double.TryParse(tempString, CultureInfo.InvariantCulture, out dblValue))  theArgs.ServiceCharge = dblValue;  }
                 if (theMessage.GetTriplet((int)TripletCodes.SelectedItemDescription, ref tempString)){ theArgs.SelectedItemDescription = tempString; }
                 if (theMessage.GetTriplet((int)TripletCodes.SelectedItemNumber, ref tempString))     { theArgs.SelectedItemNumber = tempString; }
                 if (theMessage.GetTriplet((int)TripletCodes.TenderKeyNumber, ref tempString))        { theArgs.TenderKeyNumber = tempString; }
                 // The tip is parsed in the same way as the other amounts, and keeps its default if
                 // it cannot be parsed.
-                if (theMessage.GetTriplet((int)TripletCodes.TipAmount, ref tempString))              { if(double.TryParse( tempString, out dblValue))  theArgs.TipAmount = dblValue;  }
+                if (theMessage.GetTriplet((int)TripletCodes.TipAmount, ref tempString))              { if(double.TryParse(tempString, CultureInfo.InvariantCulture, out dblValue))  theArgs.TipAmount = dblValue;  }
 
               OnPOSPostRequestDataEvent(this, theArgs);
              }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 
 namespace Brirolin.UHLL
@@ -52,9 +53,9 @@ namespace Brirolin.UHLL
 
                 // Numeric fields need both the triplet and a successful parse. A missing or
                 // unparsable amount leaves 0, which the handler cannot tell from an explicit "0".
-                // double.TryParse uses the current culture, so "12.50" can fail under a culture
-                // whose decimal separator is a comma.
-                if (theMessage.GetTriplet(100, ref tempString) && double.TryParse(tempString, out result))
+                // Amounts are parsed in the invariant culture, so "12.50" reads the same on every
+                // host.
+                if (theMessage.GetTriplet(100, ref tempString) && double.TryParse(tempString, CultureInfo.InvariantCulture, out result))
                 {
                     msgArgs.PrepaymentAmount = result;
                 }
@@ -86,7 +87,7 @@ namespace Brirolin.UHLL
                 }
                 // ChargeAmount follows the same rule as PrepaymentAmount: it stays 0 when triplet
                 // 149 is absent or does not parse.
-                if (theMessage.GetTriplet(149, ref tempString) && double.TryParse(tempString, out result))
+                if (theMessage.GetTriplet(149, ref tempString) && double.TryParse(tempString, CultureInfo.InvariantCulture, out result))
                 {
                     msgArgs.ChargeAmount = result;
                 }
@@ -149,9 +150,9 @@ namespace Brirolin.UHLL
                 {
                     msgArgs.TenderKeyNumber = tempString;
                 }
-                // TipAmount shares the culture-dependent double parsing of the other amounts and
+                // TipAmount shares the invariant double parsing of the other amounts and
                 // falls back to 0 on failure.
-                if (theMessage.GetTriplet(295, ref tempString) && double.TryParse(tempString, out result))
+                if (theMessage.GetTriplet(295, ref tempString) && double.TryParse(tempString, CultureInfo.InvariantCulture, out result))
                 {
                     msgArgs.TipAmount = result;
                 }
@@ -252,9 +253,9 @@ namespace Brirolin.UHLL
                     // The phone number is kept as text, so leading zeros and symbols survive.
                     msgArgs.PhoneNumber = tempString;
                 }
-                // ChargeAmount stays 0 if triplet 149 is missing or does not parse under the
-                // current culture. A caller cannot tell that case from a real zero charge.
-                if (theMessage.GetTriplet(149, ref tempString) && double.TryParse(tempString, out result))   // Charge Amount
+                // ChargeAmount stays 0 if triplet 149 is missing or does not parse in the
+                // invariant culture. A caller cannot tell that case from a real zero charge.
+                if (theMessage.GetTriplet(149, ref tempString) && double.TryParse(tempString, CultureInfo.InvariantCulture, out result))   // Charge Amount
                 {
                     msgArgs.ChargeAmount = result;
                 }
@@ -1065,7 +1066,7 @@ namespace Brirolin.UHLL
                 }
                 // RestrictionLimit stays 0 when triplet 89 is absent or unparsable. 0 is therefore
                 // ambiguous between "no limit sent" and a real zero limit.
-                if (theMessage.GetTriplet(89, ref tempString) && double.TryParse(tempString, out result))
+                if (theMessage.GetTriplet(89, ref tempString) && double.TryParse(tempString, CultureInfo.InvariantCulture, out result))
                 {
                     msgArgs.RestrictionLimit = result;
                 }
@@ -1085,9 +1086,9 @@ namespace Brirolin.UHLL
                 {
                     msgArgs.GenericStatus = tempString;
                 }
-                // BalanceAmount uses the same culture-dependent parse and 0 fallback. A negative
+                // BalanceAmount uses the same invariant parse and 0 fallback. A negative
                 // balance such as "-25.00" parses to -25.
-                if (theMessage.GetTriplet(150, ref tempString) && double.TryParse(tempString, out result))
+                if (theMessage.GetTriplet(150, ref tempString) && double.TryParse(tempString, CultureInfo.InvariantCulture, out result))
                 {
                     msgArgs.BalanceAmount = result;
                 }
@@ -1592,9 +1593,9 @@ namespace Brirolin.UHLL
                 {
                     msgArgs.RevenueCode = tempString;
                 }
-                // ChargeAmount is 0 when triplet 149 is missing or unparsable in the current
+                // ChargeAmount is 0 when triplet 149 is missing or unparsable in the invariant
                 // culture.
-                if (theMessage.GetTriplet(149, ref tempString) && double.TryParse(tempString, out result))
+                if (theMessage.GetTriplet(149, ref tempString) && double.TryParse(tempString, CultureInfo.InvariantCulture, out result))
                 {
                     msgArgs.ChargeAmount = result;
                 }
@@ -1624,11 +1625,11 @@ namespace Brirolin.UHLL
                 }
                 // CheckTotal and TipAmount are parsed independently, so one can be 0 from a failed
                 // parse while the other is set. For example, "40.00" and "abc" give 40 and 0.
-                if (theMessage.GetTriplet(318, ref tempString) && double.TryParse(tempString, out result))
+                if (theMessage.GetTriplet(318, ref tempString) && double.TryParse(tempString, CultureInfo.InvariantCulture, out result))
                 {
                     msgArgs.CheckTotal = result;
                 }
-                if (theMessage.GetTriplet(295, ref tempString) && double.TryParse(tempString, out result))
+                if (theMessage.GetTriplet(295, ref tempString) && double.TryParse(tempString, CultureInfo.InvariantCulture, out result))
                 {
                     msgArgs.TipAmount = result;
                 }

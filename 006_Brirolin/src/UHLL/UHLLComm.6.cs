@@ -899,6 +899,8 @@ namespace Brirolin.UHLL
             {
                 _useErrorSequenceNumber = false;
                 _useErrorTransactionID = false;
+                _ErrorSequenceNumber = 0;
+                _ErrorTransactionID = 0;
                 TransactionID = 0;
                 SequenceNumber = 0;
                 HeaderDMM = "";

@@ -443,9 +443,8 @@ UHLLMessage theMessage;                                                         
         private void SetDoubleValue(ref UHLLMessage theMessage, int nDFID, double nValue)
         {
             // Doubles always carry exactly two decimals, for example 12.5 becomes "12.50" and
-            // 3.456 becomes "3.46". The separator follows the current culture, so a comma locale
-            // produces "12,50".
-            String tmpVal = nValue.ToString("0.00");
+            // 3.456 becomes "3.46". The separator is always a point, whatever the host's culture.
+            String tmpVal = nValue.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
             theMessage.AddTriplet(nDFID, tmpVal);
         }
 

@@ -26,7 +26,7 @@ namespace Brirolin.CALVAREL.Library
 
 
         /// <summary>
-        /// Null until the first Connect, and replaced on each Connect that finds it null or not
+        /// Null until the first Connect, and closed and replaced on each Connect that finds it not
         /// connected.
         /// </summary>
         internal Socket theSocket;
@@ -289,6 +289,12 @@ namespace Brirolin.CALVAREL.Library
             {
                 IPAddress remotedestinationIPAddress;
 
+                // A malformed address throws here, before any socket is made or bound.
+                remotedestinationIPAddress = System.Net.IPAddress.Parse(IPAddress);
+
+                // The socket of an earlier Connect is not connected here; release it before replacing it.
+                theSocket?.Close();
+
                 //Setup how to talk to the device
                 if (PortType == (int)PortTypes.ETHERNET_UDP)
                 {
@@ -303,7 +309,6 @@ namespace Brirolin.CALVAREL.Library
                     theSocket = new Socket(System.Net.Sockets.AddressFamily.InterNetwork, System.Net.Sockets.SocketType.Stream, System.Net.Sockets.ProtocolType.Tcp);
                 }
 
-                remotedestinationIPAddress = System.Net.IPAddress.Parse(IPAddress);
                 destinationEndPoint = new IPEndPoint(remotedestinationIPAddress, Port);
             }
         }
@@ -396,7 +401,7 @@ namespace Brirolin.CALVAREL.Library
                 theSocket.Shutdown(SocketShutdown.Both);
 
                 // UDP sockets are closed outright; TCP sockets stay allocated until Connect
-                // replaces them.
+                // closes and replaces them.
                 if (PortType == (int)PortTypes.ETHERNET_UDP)
                 {
                     theSocket.Close();

@@ -934,9 +934,8 @@ namespace Brirolin.CALVAREL.Library
 
 
 		/// <summary>
-		/// Values above 9999 format to 5 characters and values below 0 carry a '-'. The digit
-		/// checks only inspect the first 4 characters, so a negative value is rejected, but 12345
-		/// passes the check and writes 5 bytes, reaching into the sequence number field.
+		/// Only values that format to exactly 4 digits are written; a negative value or one above
+		/// 9999 is ignored, so it cannot reach into the sequence number field.
 		/// </summary>
 		public void SetTransID(int nTransID)
 		{
@@ -949,7 +948,8 @@ namespace Brirolin.CALVAREL.Library
 			string theTransID = nTransID.ToString("0000");
 
 			// only insert digits into message
-			if (Char.IsDigit(theTransID,0) &&
+			if (theTransID.Length == (int)UHLLHEADER.UHLL_MSG_HEADER_TRANS_ID_LEN &&
+				Char.IsDigit(theTransID,0) &&
 				Char.IsDigit(theTransID,1) &&
 				Char.IsDigit(theTransID,2) &&
 				Char.IsDigit(theTransID,3))
@@ -961,8 +961,7 @@ namespace Brirolin.CALVAREL.Library
 
 
 		/// <summary>
-		/// Same format and checks as SetTransID. The field ends the header, so a 5-character value
-		/// would run past byte 15.
+		/// Same format and checks as SetTransID, so a value above 9999 cannot run past the header.
 		/// </summary>
 		public void SetSequenceNum(int nSeqNum)
 		{
@@ -975,7 +974,8 @@ namespace Brirolin.CALVAREL.Library
 			string theSeqNum = nSeqNum.ToString("0000");
 
 			// only insert digits into message
-			if (Char.IsDigit(theSeqNum,0) &&
+			if (theSeqNum.Length == (int)UHLLHEADER.UHLL_MSG_HEADER_SEQ_NUM_LEN &&
+				Char.IsDigit(theSeqNum,0) &&
 				Char.IsDigit(theSeqNum,1) &&
 				Char.IsDigit(theSeqNum,2) &&
 				Char.IsDigit(theSeqNum,3))
@@ -988,8 +988,8 @@ namespace Brirolin.CALVAREL.Library
 
 		/// <summary>
 		/// Appends a DFID/length/data triplet to the end of the buffer and records its offset.
-		/// DFIDs outside 1..999 and DFIDs already present are skipped. The method always returns
-		/// false, even after a successful append.
+		/// DFIDs outside 1..999, DFIDs already present and data of 1000 or more characters are
+		/// skipped. Returns true only when the triplet was appended.
 		/// </summary>
 		public bool AddTriplet(int nDFID, string theData)
 		{
@@ -999,7 +999,7 @@ namespace Brirolin.CALVAREL.Library
 			int nDFIDDataLength = 0;
 
 			// validate DFID before appending
-			if ((0 < nDFID) && (999 >= nDFID))
+			if ((0 < nDFID) && (999 >= nDFID) && (theData.Length < 1000))
 			{
 				if(!m_theTripletMap.TryGetValue(nDFID, out tripletOffset))
 				{
@@ -1027,6 +1027,7 @@ namespace Brirolin.CALVAREL.Library
 
 					// update triplet map with new triplet
 					m_theTripletMap.Add(nDFID, tripletOffset);
+					bRtnVal = true;
 				}
 				else
 					bRtnVal = false;
