@@ -508,8 +508,7 @@ namespace SOLRITRA.Interfaces.AssaAbloy
 
         internal string GetDecodedBase64String(string Value)
         {
-            var test = System.Convert.FromBase64String(Value);
-            return Encoding.UTF8.GetString(test);
+            return Encoding.UTF8.GetString(System.Convert.FromBase64String(Value));
         }
 
         internal static string SendMessage(HTTPVerb Verb, string Uri, NameValueCollection Headers, string PostBody, DateTime? Date = null)
