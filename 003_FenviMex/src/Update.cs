@@ -188,11 +188,8 @@ namespace FenviMex
                 {
                     File.Delete(filename);
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    ProjectData.SetProjectError(ex);
-                    Exception ex2 = ex;
-                    ProjectData.ClearProjectError();
                 }
                 result = true;
             }
@@ -314,11 +311,8 @@ namespace FenviMex
                     File.Delete(fullDestination);
 
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    ProjectData.SetProjectError(ex);
-                    Exception ex2 = ex;
-                    ProjectData.ClearProjectError();
                 }
 
                 throw new Exception("Download failed validation");
