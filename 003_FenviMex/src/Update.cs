@@ -111,7 +111,7 @@ namespace FenviMex
             {
                 var productVersion = GetUpdateProductVersion(BaseAPIUrl);
 
-                if (Conversions.ToBoolean(IsUpdateRequired(currentVersion, productVersion)))
+                if (IsUpdateRequired(currentVersion, productVersion))
                 {
                     result = true;
                 }
@@ -132,7 +132,7 @@ namespace FenviMex
             {
                 var productVersion = GetUpdateProductVersion(BaseAPIUrl);
 
-                if (Conversions.ToBoolean(IsUpdateRequired(currentVersion, productVersion)))
+                if (IsUpdateRequired(currentVersion, productVersion))
                 {
                     filename = DownloadUpdate(productVersion, downloadBasePath);
                     result = File.Exists(filename);
@@ -378,8 +378,7 @@ namespace FenviMex
                 using HttpClient client = new HttpClient();
                 client.DefaultRequestHeaders.Add("Accept", "text/xml");
 
-                string BaseURL = BaseAPIUrl;
-                string url = BaseURL + string.Format(BaseURLPath, ClientId);
+                string url = BaseAPIUrl + string.Format(BaseURLPath, ClientId);
 
                 Task<HttpResponseMessage> response = client.GetAsync(url);
                 using HttpResponseMessage responseMessage = response.Result;
@@ -404,7 +403,7 @@ namespace FenviMex
             return productVersion;
         }
 
-        private object IsUpdateRequired(string currentVersion, SOLRITRAUpdateProductVersion updateVersion)
+        private bool IsUpdateRequired(string currentVersion, SOLRITRAUpdateProductVersion updateVersion)
         {
             bool result = true;
 

@@ -12,7 +12,7 @@ namespace FenviMex
         [STAThread]
         public static void Main(string[] args)
         {
-            // Exactly eight arguments are required; with fewer, nothing runs and each argument
+            // At least eight arguments are required; with fewer, nothing runs and each argument
             // received is echoed with its index to show what was passed.
             if (args.Length >= 8)
             {
