@@ -116,7 +116,7 @@ namespace FenviMex
                     result = true;
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 throw;
             }
@@ -138,7 +138,7 @@ namespace FenviMex
                     result = File.Exists(filename);
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 throw;
             }
@@ -358,7 +358,7 @@ namespace FenviMex
                     productVersion = GetUpdateProductVersionOld(BaseAPIUrl);
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 // not going to handle here, handle in client app
                 throw;
@@ -394,7 +394,7 @@ namespace FenviMex
                 productVersion.VersionNumber = xmlTree.Element(ns + "VersionNumber").Value;
                 productVersion.VersionNumberLong = xmlTree.Element(ns + "VersionNumberLong").Value;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 // not going to handle here, handle in client app
                 throw;
