@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using System.Linq;
+using Brirolin.CALVAREL.Library;
 
 namespace Brirolin.UHLL
 {
@@ -14,7 +15,7 @@ namespace Brirolin.UHLL
         /// OnPOSPostRequestEvent. Nothing is decoded when no handler is attached, so an
         /// unsubscribed message costs only the null test.
         /// </summary>
-        private void RaisePOSPostRequestEvent(Brirolin.CALVAREL.Library.UHLLMessage theMessage)
+        private void RaisePOSPostRequestEvent(UHLLMessage theMessage)
         {
             // The handler is called synchronously on this thread once the args are filled, so a
             // slow handler delays the caller of this method.
@@ -33,7 +34,7 @@ namespace Brirolin.UHLL
                 string tempString = null;
 
                 //Instantiate Message class to be passed to the event
-                Brirolin.UHLL.UHLLComm.POSPostRequestMessageArgs msgArgs = new Brirolin.UHLL.UHLLComm.POSPostRequestMessageArgs();
+                POSPostRequestMessageArgs msgArgs = new POSPostRequestMessageArgs();
 
                 //Fill the common headers
                 msgArgs.TransactionID = theMessage.GetTransID();
@@ -221,12 +222,12 @@ namespace Brirolin.UHLL
         /// <summary>
         /// This is event is raised when the ComLibrary has received the PostCallCharge message from the PMS
         /// </summary>
-        public event Brirolin.UHLL.UHLLComm.PostCallChargeEvent OnPostCallChargeEvent;
+        public event PostCallChargeEvent OnPostCallChargeEvent;
         /// <summary>
         /// Builds a PostCallChargeMessageArgs and raises OnPostCallChargeEvent. Nothing is decoded
         /// when no handler is subscribed.
         /// </summary>
-        private void RaisePostCallChargeEvent(Brirolin.CALVAREL.Library.UHLLMessage theMessage)
+        private void RaisePostCallChargeEvent(UHLLMessage theMessage)
         {
             // The handler runs synchronously once every field below has been filled.
             if (OnPostCallChargeEvent!= null)
@@ -238,7 +239,7 @@ namespace Brirolin.UHLL
                 string tempString = null;
 
                 //Instantiate Message class to be passed to the event
-                Brirolin.UHLL.UHLLComm.PostCallChargeMessageArgs msgArgs = new Brirolin.UHLL.UHLLComm.PostCallChargeMessageArgs();
+                PostCallChargeMessageArgs msgArgs = new PostCallChargeMessageArgs();
 
                 //Fill the common headers
                 msgArgs.TransactionID = theMessage.GetTransID();
@@ -310,12 +311,12 @@ namespace Brirolin.UHLL
         /// <summary>
         /// This is event is raised when the ComLibrary has received the LodgingLinkStart message from the PMS
         /// </summary>
-        public event Brirolin.UHLL.UHLLComm.LodgingLinkStartEvent OnLodgingLinkStartEvent;
+        public event LodgingLinkStartEvent OnLodgingLinkStartEvent;
         /// <summary>
         /// Builds LodgingLinkStartMessageArgs and raises OnLodgingLinkStartEvent. The only body
         /// field is the generic status.
         /// </summary>
-        private void RaiseLodgingLinkStartEvent(Brirolin.CALVAREL.Library.UHLLMessage theMessage)
+        private void RaiseLodgingLinkStartEvent(UHLLMessage theMessage)
         {
             // Nothing is built or raised when no handler is attached.
             if (OnLodgingLinkStartEvent != null)
@@ -324,7 +325,7 @@ namespace Brirolin.UHLL
                 string tempString = null;
 
                 //Instantiate Message class to be passed to the event
-                Brirolin.UHLL.UHLLComm.LodgingLinkStartMessageArgs msgArgs = new Brirolin.UHLL.UHLLComm.LodgingLinkStartMessageArgs();
+                LodgingLinkStartMessageArgs msgArgs = new LodgingLinkStartMessageArgs();
 
                 //Fill the common headers
                 msgArgs.TransactionID = theMessage.GetTransID();
@@ -349,12 +350,12 @@ namespace Brirolin.UHLL
         /// <summary>
         /// This is event is raised when the ComLibrary has received the LodgingLinkStop message from the PMS
         /// </summary>
-        public event Brirolin.UHLL.UHLLComm.LodgingLinkStopEvent OnLodgingLinkStopEvent;
+        public event LodgingLinkStopEvent OnLodgingLinkStopEvent;
         /// <summary>
         /// Mirrors RaiseLodgingLinkStartEvent for the link-stop message, reading the same single
         /// triplet 144.
         /// </summary>
-        private void RaiseLodgingLinkStopEvent(Brirolin.CALVAREL.Library.UHLLMessage theMessage)
+        private void RaiseLodgingLinkStopEvent(UHLLMessage theMessage)
         {
             // The args are built only when a handler is subscribed.
             if (OnLodgingLinkStopEvent != null)
@@ -363,7 +364,7 @@ namespace Brirolin.UHLL
                 string tempString = null;
 
                 //Instantiate Message class to be passed to the event
-                Brirolin.UHLL.UHLLComm.LodgingLinkStopMessageArgs msgArgs = new Brirolin.UHLL.UHLLComm.LodgingLinkStopMessageArgs();
+                LodgingLinkStopMessageArgs msgArgs = new LodgingLinkStopMessageArgs();
 
                 //Fill the common headers
                 msgArgs.TransactionID = theMessage.GetTransID();
@@ -389,12 +390,12 @@ namespace Brirolin.UHLL
         /// <summary>
         /// This is event is raised when the ComLibrary has received the KeyCreate message from the PMS
         /// </summary>
-        public event Brirolin.UHLL.UHLLComm.KeyCreateEvent OnKeyCreateEvent;
+        public event KeyCreateEvent OnKeyCreateEvent;
         /// <summary>
         /// Builds KeyCreateMessageArgs and raises OnKeyCreateEvent. NumberOfKeys is the only parsed
         /// numeric field.
         /// </summary>
-        private void RaiseKeyCreateEvent(Brirolin.CALVAREL.Library.UHLLMessage theMessage)
+        private void RaiseKeyCreateEvent(UHLLMessage theMessage)
         {
             // Nothing is decoded unless a handler is attached.
             if (OnKeyCreateEvent != null)
@@ -408,7 +409,7 @@ namespace Brirolin.UHLL
                 string tempString = null;
 
                 //Instantiate Message class to be passed to the event
-                Brirolin.UHLL.UHLLComm.KeyCreateMessageArgs msgArgs = new Brirolin.UHLL.UHLLComm.KeyCreateMessageArgs();
+                KeyCreateMessageArgs msgArgs = new KeyCreateMessageArgs();
 
                 //Fill the common headers
                 msgArgs.TransactionID = theMessage.GetTransID();
@@ -480,12 +481,12 @@ namespace Brirolin.UHLL
         /// <summary>
         /// This is event is raised when the ComLibrary has received the WakeUpRequest message from the PMS
         /// </summary>
-        public event Brirolin.UHLL.UHLLComm.WakeUpRequestEvent OnWakeUpRequestEvent;
+        public event WakeUpRequestEvent OnWakeUpRequestEvent;
         /// <summary>
         /// Builds WakeUpRequestMessageArgs and raises OnWakeUpRequestEvent. Every field is kept as
         /// a string.
         /// </summary>
-        private void RaiseWakeUpRequestEvent(Brirolin.CALVAREL.Library.UHLLMessage theMessage)
+        private void RaiseWakeUpRequestEvent(UHLLMessage theMessage)
         {
             // The args are built only when a handler exists.
             if (OnWakeUpRequestEvent != null)
@@ -494,7 +495,7 @@ namespace Brirolin.UHLL
                 string tempString = null;
 
                 //Instantiate Message class to be passed to the event
-                Brirolin.UHLL.UHLLComm.WakeUpRequestMessageArgs msgArgs = new Brirolin.UHLL.UHLLComm.WakeUpRequestMessageArgs();
+                WakeUpRequestMessageArgs msgArgs = new WakeUpRequestMessageArgs();
 
                 //Fill the common headers
                 msgArgs.TransactionID = theMessage.GetTransID();
@@ -555,12 +556,12 @@ namespace Brirolin.UHLL
         /// <summary>
         /// This is event is raised when the ComLibrary has received the WakeUpStatus message from the PMS
         /// </summary>
-        public event Brirolin.UHLL.UHLLComm.WakeUpStatusEvent OnWakeUpStatusEvent;
+        public event WakeUpStatusEvent OnWakeUpStatusEvent;
         /// <summary>
         /// Builds WakeUpStatusMessageArgs and raises OnWakeUpStatusEvent. Every field is a raw
         /// string.
         /// </summary>
-        private void RaiseWakeUpStatusEvent(Brirolin.CALVAREL.Library.UHLLMessage theMessage)
+        private void RaiseWakeUpStatusEvent(UHLLMessage theMessage)
         {
             // Nothing is decoded without a subscriber.
             if (OnWakeUpStatusEvent != null)
@@ -569,7 +570,7 @@ namespace Brirolin.UHLL
                 string tempString = null;
 
                 //Instantiate Message class to be passed to the event
-                Brirolin.UHLL.UHLLComm.WakeUpStatusMessageArgs msgArgs = new Brirolin.UHLL.UHLLComm.WakeUpStatusMessageArgs();
+                WakeUpStatusMessageArgs msgArgs = new WakeUpStatusMessageArgs();
 
                 //Fill the common headers
                 msgArgs.TransactionID = theMessage.GetTransID();
@@ -638,12 +639,12 @@ namespace Brirolin.UHLL
         /// <summary>
         /// This is event is raised when the ComLibrary has received the RestrictMovie message from the PMS
         /// </summary>
-        public event Brirolin.UHLL.UHLLComm.RestrictMovieEvent OnRestrictMovieEvent;
+        public event RestrictMovieEvent OnRestrictMovieEvent;
         /// <summary>
         /// Builds RestrictMovieMessageArgs and raises OnRestrictMovieEvent. The three access fields
         /// come from triplets 306 to 308.
         /// </summary>
-        private void RaiseRestrictMovieEvent(Brirolin.CALVAREL.Library.UHLLMessage theMessage)
+        private void RaiseRestrictMovieEvent(UHLLMessage theMessage)
         {
             // The args are built only when a handler is subscribed.
             if (OnRestrictMovieEvent != null)
@@ -652,7 +653,7 @@ namespace Brirolin.UHLL
                 string tempString = null;
 
                 //Instantiate Message class to be passed to the event
-                Brirolin.UHLL.UHLLComm.RestrictMovieMessageArgs msgArgs = new Brirolin.UHLL.UHLLComm.RestrictMovieMessageArgs();
+                RestrictMovieMessageArgs msgArgs = new RestrictMovieMessageArgs();
 
                 //Fill the common headers
                 msgArgs.TransactionID = theMessage.GetTransID();
@@ -694,11 +695,11 @@ namespace Brirolin.UHLL
         /// <summary>
         /// This is event is raised when the ComLibrary has received the ResyncStart message from the PMS
         /// </summary>
-        public event Brirolin.UHLL.UHLLComm.ResyncStartEvent OnResyncStartEvent;
+        public event ResyncStartEvent OnResyncStartEvent;
         /// <summary>
         /// Builds ResyncStartMessageArgs and raises OnResyncStartEvent.
         /// </summary>
-        private void RaiseResyncStartEvent(Brirolin.CALVAREL.Library.UHLLMessage theMessage)
+        private void RaiseResyncStartEvent(UHLLMessage theMessage)
         {
             // Nothing is decoded without a subscriber.
             if (OnResyncStartEvent != null)
@@ -707,7 +708,7 @@ namespace Brirolin.UHLL
                 string tempString = null;
 
                 //Instantiate Message class to be passed to the event
-                Brirolin.UHLL.UHLLComm.ResyncStartMessageArgs msgArgs = new Brirolin.UHLL.UHLLComm.ResyncStartMessageArgs();
+                ResyncStartMessageArgs msgArgs = new ResyncStartMessageArgs();
 
                 //Fill the common headers
                 msgArgs.TransactionID = theMessage.GetTransID();
@@ -753,11 +754,11 @@ namespace Brirolin.UHLL
         /// <summary>
         /// This is event is raised when the ComLibrary has received the ResyncStartResponse message from the PMS
         /// </summary>
-        public event Brirolin.UHLL.UHLLComm.ResyncStartResponseEvent OnResyncStartResponseEvent;
+        public event ResyncStartResponseEvent OnResyncStartResponseEvent;
         /// <summary>
         /// Builds ResyncStartResponseMessageArgs and raises OnResyncStartResponseEvent.
         /// </summary>
-        private void RaiseResyncStartResponseEvent(Brirolin.CALVAREL.Library.UHLLMessage theMessage)
+        private void RaiseResyncStartResponseEvent(UHLLMessage theMessage)
         {
             // The args are built only when a handler is attached.
             if (OnResyncStartResponseEvent != null)
@@ -766,7 +767,7 @@ namespace Brirolin.UHLL
                 string tempString = null;
 
                 //Instantiate Message class to be passed to the event
-                Brirolin.UHLL.UHLLComm.ResyncStartResponseMessageArgs msgArgs = new Brirolin.UHLL.UHLLComm.ResyncStartResponseMessageArgs();
+                ResyncStartResponseMessageArgs msgArgs = new ResyncStartResponseMessageArgs();
 
                 //Fill the common headers
                 msgArgs.TransactionID = theMessage.GetTransID();
@@ -1020,12 +1021,12 @@ namespace Brirolin.UHLL
         /// <summary>
         /// This is event is raised when the ComLibrary has received the ResyncData message from the PMS
         /// </summary>
-        public event Brirolin.UHLL.UHLLComm.ResyncDataEvent OnResyncDataEvent;
+        public event ResyncDataEvent OnResyncDataEvent;
         /// <summary>
         /// Builds ResyncDataMessageArgs, the largest guest record, and raises OnResyncDataEvent.
         /// Two amounts are parsed, one flag is mapped to a bool, and everything else stays text.
         /// </summary>
-        private void RaiseResyncDataEvent(Brirolin.CALVAREL.Library.UHLLMessage theMessage)
+        private void RaiseResyncDataEvent(UHLLMessage theMessage)
         {
             // Nothing is decoded without a subscriber.
             if (OnResyncDataEvent != null)
@@ -1038,7 +1039,7 @@ namespace Brirolin.UHLL
                 string tempString = null;
 
                 //Instantiate Message class to be passed to the event
-                Brirolin.UHLL.UHLLComm.ResyncDataMessageArgs msgArgs = new Brirolin.UHLL.UHLLComm.ResyncDataMessageArgs();
+                ResyncDataMessageArgs msgArgs = new ResyncDataMessageArgs();
 
                 //Fill the common headers
                 msgArgs.TransactionID = theMessage.GetTransID();
@@ -1273,11 +1274,11 @@ namespace Brirolin.UHLL
         /// <summary>
         /// This is event is raised when the ComLibrary has received the ResyncDataResponse message from the PMS
         /// </summary>
-        public event Brirolin.UHLL.UHLLComm.ResyncDataResponseEvent OnResyncDataResponseEvent;
+        public event ResyncDataResponseEvent OnResyncDataResponseEvent;
         /// <summary>
         /// Builds ResyncDataResponseMessageArgs and raises OnResyncDataResponseEvent.
         /// </summary>
-        private void RaiseResyncDataResponseEvent(Brirolin.CALVAREL.Library.UHLLMessage theMessage)
+        private void RaiseResyncDataResponseEvent(UHLLMessage theMessage)
         {
             // The args are built only when a handler is subscribed.
             if (OnResyncDataResponseEvent != null)
@@ -1286,7 +1287,7 @@ namespace Brirolin.UHLL
                 string tempString = null;
 
                 //Instantiate Message class to be passed to the event
-                Brirolin.UHLL.UHLLComm.ResyncDataResponseMessageArgs msgArgs = new Brirolin.UHLL.UHLLComm.ResyncDataResponseMessageArgs();
+                ResyncDataResponseMessageArgs msgArgs = new ResyncDataResponseMessageArgs();
 
                 //Fill the common headers
                 msgArgs.TransactionID = theMessage.GetTransID();
@@ -1347,11 +1348,11 @@ namespace Brirolin.UHLL
         /// <summary>
         /// This is event is raised when the ComLibrary has received the ResyncEnd message from the PMS
         /// </summary>
-        public event Brirolin.UHLL.UHLLComm.ResyncEndEvent OnResyncEndEvent;
+        public event ResyncEndEvent OnResyncEndEvent;
         /// <summary>
         /// Builds ResyncEndMessageArgs and raises OnResyncEndEvent. Only the body DMM is read.
         /// </summary>
-        private void RaiseResyncEndEvent(Brirolin.CALVAREL.Library.UHLLMessage theMessage)
+        private void RaiseResyncEndEvent(UHLLMessage theMessage)
         {
             // Nothing is decoded without a subscriber.
             if (OnResyncEndEvent != null)
@@ -1360,7 +1361,7 @@ namespace Brirolin.UHLL
                 string tempString = null;
 
                 //Instantiate Message class to be passed to the event
-                Brirolin.UHLL.UHLLComm.ResyncEndMessageArgs msgArgs = new Brirolin.UHLL.UHLLComm.ResyncEndMessageArgs();
+                ResyncEndMessageArgs msgArgs = new ResyncEndMessageArgs();
 
                 //Fill the common headers
                 msgArgs.TransactionID = theMessage.GetTransID();
@@ -1424,12 +1425,12 @@ namespace Brirolin.UHLL
         /// <summary>
         /// This is event is raised when the ComLibrary has received the ResyncEndResponse message from the PMS
         /// </summary>
-        public event Brirolin.UHLL.UHLLComm.ResyncEndResponseEvent OnResyncEndResponseEvent;
+        public event ResyncEndResponseEvent OnResyncEndResponseEvent;
         /// <summary>
         /// Builds ResyncEndResponseMessageArgs and raises OnResyncEndResponseEvent, reading the
         /// same three triplets as the other response handlers.
         /// </summary>
-        private void RaiseResyncEndResponseEvent(Brirolin.CALVAREL.Library.UHLLMessage theMessage)
+        private void RaiseResyncEndResponseEvent(UHLLMessage theMessage)
         {
             // The args are built only when a handler exists.
             if (OnResyncEndResponseEvent != null)
@@ -1438,7 +1439,7 @@ namespace Brirolin.UHLL
                 string tempString = null;
 
                 //Instantiate Message class to be passed to the event
-                Brirolin.UHLL.UHLLComm.ResyncEndResponseMessageArgs msgArgs = new Brirolin.UHLL.UHLLComm.ResyncEndResponseMessageArgs();
+                ResyncEndResponseMessageArgs msgArgs = new ResyncEndResponseMessageArgs();
 
                 //Fill the common headers
                 msgArgs.TransactionID = theMessage.GetTransID();
@@ -1554,12 +1555,12 @@ namespace Brirolin.UHLL
         /// <summary>
         /// This is event is raised when the ComLibrary has received the POSPaymentNotification message from the PMS
         /// </summary>
-        public event Brirolin.UHLL.UHLLComm.POSPaymentNotificationEvent OnPOSPaymentNotificationEvent;
+        public event POSPaymentNotificationEvent OnPOSPaymentNotificationEvent;
         /// <summary>
         /// Builds POSPaymentNotificationMessageArgs and raises OnPOSPaymentNotificationEvent. Three
         /// amounts are parsed as doubles.
         /// </summary>
-        private void RaisePOSPaymentNotificationEvent(Brirolin.CALVAREL.Library.UHLLMessage theMessage)
+        private void RaisePOSPaymentNotificationEvent(UHLLMessage theMessage)
         {
             // Nothing is decoded without a subscriber.
             if (OnPOSPaymentNotificationEvent != null)
@@ -1571,7 +1572,7 @@ namespace Brirolin.UHLL
                 string tempString = null;
 
                 //Instantiate Message class to be passed to the event
-                Brirolin.UHLL.UHLLComm.POSPaymentNotificationMessageArgs msgArgs = new Brirolin.UHLL.UHLLComm.POSPaymentNotificationMessageArgs();
+                POSPaymentNotificationMessageArgs msgArgs = new POSPaymentNotificationMessageArgs();
 
                 //Fill the common headers
                 msgArgs.TransactionID = theMessage.GetTransID();
@@ -1692,11 +1693,11 @@ namespace Brirolin.UHLL
         /// <summary>
         /// This is event is raised when the ComLibrary has received the RFIDWriteResponse message from the PMS
         /// </summary>
-        public event Brirolin.UHLL.UHLLComm.RFIDWriteResponseEvent OnRFIDWriteResponseEvent;
+        public event RFIDWriteResponseEvent OnRFIDWriteResponseEvent;
         /// <summary>
         /// Builds RFIDWriteResponseMessageArgs and raises OnRFIDWriteResponseEvent.
         /// </summary>
-        private void RaiseRFIDWriteResponseEvent(Brirolin.CALVAREL.Library.UHLLMessage theMessage)
+        private void RaiseRFIDWriteResponseEvent(UHLLMessage theMessage)
         {
             // Nothing is decoded without a subscriber.
             if (OnRFIDWriteResponseEvent != null)
@@ -1706,7 +1707,7 @@ namespace Brirolin.UHLL
                 string tempString = null;
 
                 //Instantiate Message class to be passed to the event
-                Brirolin.UHLL.UHLLComm.RFIDWriteResponseMessageArgs msgArgs = new Brirolin.UHLL.UHLLComm.RFIDWriteResponseMessageArgs();
+                RFIDWriteResponseMessageArgs msgArgs = new RFIDWriteResponseMessageArgs();
 
                 //Fill the common headers
                 msgArgs.TransactionID = theMessage.GetTransID();
@@ -1881,12 +1882,12 @@ namespace Brirolin.UHLL
         /// <summary>
         /// This is event is raised when the ComLibrary has received the RFIDReadResponse message from the PMS
         /// </summary>
-        public event Brirolin.UHLL.UHLLComm.RFIDReadResponseEvent OnRFIDReadResponseEvent;
+        public event RFIDReadResponseEvent OnRFIDReadResponseEvent;
         /// <summary>
         /// Builds RFIDReadResponseMessageArgs and raises OnRFIDReadResponseEvent. Every field is a
         /// raw string.
         /// </summary>
-        private void RaiseRFIDReadResponseEvent(Brirolin.CALVAREL.Library.UHLLMessage theMessage)
+        private void RaiseRFIDReadResponseEvent(UHLLMessage theMessage)
         {
             // The args are built only when a handler is attached.
             if (OnRFIDReadResponseEvent != null)
@@ -1895,7 +1896,7 @@ namespace Brirolin.UHLL
                 string tempString = null;
 
                 //Instantiate Message class to be passed to the event
-                Brirolin.UHLL.UHLLComm.RFIDReadResponseMessageArgs msgArgs = new Brirolin.UHLL.UHLLComm.RFIDReadResponseMessageArgs();
+                RFIDReadResponseMessageArgs msgArgs = new RFIDReadResponseMessageArgs();
 
                 //Fill the common headers
                 msgArgs.TransactionID = theMessage.GetTransID();
@@ -2058,11 +2059,11 @@ namespace Brirolin.UHLL
         /// <summary>
         /// This is event is raised when the ComLibrary has received the MusicPreference message from the PMS
         /// </summary>
-        public event Brirolin.UHLL.UHLLComm.MusicPreferenceEvent OnMusicPreferenceEvent;
+        public event MusicPreferenceEvent OnMusicPreferenceEvent;
         /// <summary>
         /// Builds MusicPreferenceMessageArgs and raises OnMusicPreferenceEvent.
         /// </summary>
-        private void RaiseMusicPreferenceEvent(Brirolin.CALVAREL.Library.UHLLMessage theMessage)
+        private void RaiseMusicPreferenceEvent(UHLLMessage theMessage)
         {
             // Nothing is decoded without a subscriber.
             if (OnMusicPreferenceEvent != null)
@@ -2071,7 +2072,7 @@ namespace Brirolin.UHLL
                 string tempString = null;
 
                 //Instantiate Message class to be passed to the event
-                Brirolin.UHLL.UHLLComm.MusicPreferenceMessageArgs msgArgs = new Brirolin.UHLL.UHLLComm.MusicPreferenceMessageArgs();
+                MusicPreferenceMessageArgs msgArgs = new MusicPreferenceMessageArgs();
 
                 //Fill the common headers
                 msgArgs.TransactionID = theMessage.GetTransID();
@@ -2112,6 +2113,6 @@ namespace Brirolin.UHLL
         /// <summary>
         /// This is event is raised when the ComLibrary has received the KeyReadResponse message from the PMS
         /// </summary>
-        public event Brirolin.UHLL.UHLLComm.KeyReadResponseEvent OnKeyReadResponseEvent;
+        public event KeyReadResponseEvent OnKeyReadResponseEvent;
     }
 }
